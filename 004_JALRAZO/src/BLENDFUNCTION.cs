@@ -1,0 +1,20 @@
+using System.Runtime.InteropServices;
+
+#pragma warning disable 1591
+
+namespace JALRAZO
+{
+    /// <summary>
+    /// Pack = 1 keeps the four bytes contiguous so the struct marshals as one 32-bit value.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    internal struct BLENDFUNCTION
+    {
+        public byte BlendOp;
+        public byte BlendFlags;
+        public byte SourceConstantAlpha;
+        public byte AlphaFormat;
+    }
+}
+
+#pragma warning restore 1591
