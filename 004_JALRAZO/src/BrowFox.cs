@@ -7,6 +7,7 @@ using System.Xml;
 using System.Data.OleDb;
 using System.Collections;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace JALRAZO
 {

@@ -2,10 +2,10 @@ namespace JALRAZO {
     using System;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     using System.Windows.Forms;
     using System.IO;
     using System.Xml;
-    using MdiTabStrip;
     using System.Data;
     using MT.WindowsUI;
 

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Xml;
 using AppControl;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace JALRAZO
 {

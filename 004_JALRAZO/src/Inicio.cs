@@ -14,7 +14,6 @@ using System.Net.NetworkInformation;
 using System.Linq;
 
 
-using a2k;
 using System.Data;
 
 namespace JALRAZO

@@ -253,6 +253,10 @@ namespace JALRAZO
                         item.DropDownItems.Add(new ToolStripSeparator());
                     }
                 }
+                if (menuup)
+                {
+                    this.CargarVarios(node2, a, item);
+                }
                 this.TreeNucleo.EndUpdate();
                 FontFamily family = new FontFamily("Segoe UI");
                 // The size is in pixels here, not points, and is scaled by the same factor.
