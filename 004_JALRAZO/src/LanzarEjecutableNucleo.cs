@@ -24,7 +24,7 @@ namespace JALRAZO
                 Process Proceso = new Process();
                 Proceso.StartInfo.FileName = exe;
                 Proceso.StartInfo.Arguments = parametros;
-                Proceso.StartInfo.WorkingDirectory = ruta;
+                Proceso.StartInfo.WorkingDirectory = ruta.TrimEnd('\\');
                 Proceso.StartInfo.UseShellExecute = false;
                 Proceso.Start();
 

@@ -1,0 +1,99 @@
+// Test helpers: a watcher that closes every message box that opens and records its text, settings
+// back to their defaults, and a private copy of the sample company data folder.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using JALRAZO.Properties;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace JALRAZO.Tests
+{
+    public static class Ayudante
+    {
+        /// <summary>Texts of the message boxes closed since the last Preparar, as "caption|text".</summary>
+        public static readonly List<string> Mensajes = new List<string>();
+        /// <summary>The button the next message boxes are answered with.</summary>
+        public static DialogResult Respuesta = DialogResult.OK;
+        static Thread vigilante;
+
+        public static string Raiz
+        {
+            get
+            {
+                DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!Directory.Exists(Path.Combine(d.FullName, "stubs", "datos"))) d = d.Parent;
+                return d.FullName;
+            }
+        }
+
+        /// <summary>Settings at their defaults, no message recorded, answer OK; returns a private copy of stubs/datos.</summary>
+        public static string Preparar()
+        {
+            Vigilar();
+            lock (Mensajes) Mensajes.Clear();
+            Respuesta = DialogResult.OK;
+            foreach (SettingsProperty p in Settings.Default.Properties)
+                Settings.Default[p.Name] = p.DefaultValue == null || p.PropertyType == typeof(System.Data.DataTable) ? null
+                    : TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
+            Inicio.menu0 = null;
+            Inicio.PassCall.Clear();
+            Inicio.NUCLEO = new nucleoinit.nucleoinitClass();
+            string datos = Path.Combine(Path.GetTempPath(), "jalrazo-pruebas", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(datos);
+            foreach (string f in Directory.GetFiles(Path.Combine(Raiz, "stubs", "datos")))
+                File.Copy(f, Path.Combine(datos, Path.GetFileName(f)));
+            return datos;
+        }
+
+        /// <summary>A nucleo table with one row for the sample program in the given data folder, as the start builds it.</summary>
+        public static void ConfigurarNucleo(string datos)
+        {
+            Inicio.DefinirTablaNucleo();
+            new XmlConfiguracion().AgregarNuevaLinea(datos, Path.Combine(Raiz, "stubs", "NucleoFox", "nucleofox"), "");
+        }
+
+        public static string UltimoMensaje()
+        {
+            lock (Mensajes) return Mensajes.Count == 0 ? null : Mensajes[Mensajes.Count - 1];
+        }
+
+        static void Vigilar()
+        {
+            if (vigilante != null) return;
+            FieldInfo texto = typeof(MessageBox).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm")
+                .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            vigilante = new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(50);
+                    try
+                    {
+                        List<Form> abiertas = new List<Form>();
+                        foreach (Form f in Application.OpenForms) abiertas.Add(f);
+                        foreach (Form f in abiertas)
+                        {
+                            if (f == null || f.GetType().Name != "MessageBoxForm" || f.Tag != null) continue;
+                            f.Tag = "cerrado";
+                            lock (Mensajes) Mensajes.Add(f.Text + "|" + texto.GetValue(f));
+                            DialogResult r = Respuesta;
+                            f.BeginInvoke((MethodInvoker)(() => f.DialogResult = r));
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            });
+            vigilante.IsBackground = true;
+            vigilante.Start();
+        }
+    }
+}
