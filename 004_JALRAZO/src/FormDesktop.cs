@@ -208,12 +208,10 @@ namespace JALRAZO
                         Grid = browFox.Browse(Mensaje);
                         if (Grid != null)
                         {
-                            KeyPressEventHandler Tecla = Tipo == 1 ? new KeyPressEventHandler(browFox.ValorGrid) : new KeyPressEventHandler(browFox.ValorGrid2);
-                            DoubleClickRowEventHandler Doble = Tipo == 1 ? new DoubleClickRowEventHandler(browFox.ValorGridRow) : new DoubleClickRowEventHandler(browFox.ValorGridRow2);
-                            Grid.KeyPress -= Tecla;
-                            Grid.KeyPress += Tecla;
-                            Grid.DoubleClickRow -= Doble;
-                            Grid.DoubleClickRow += Doble;
+                            if (Tipo == 1)
+                                Enganchar(Grid, browFox.ValorGrid, browFox.ValorGridRow);
+                            else
+                                Enganchar(Grid, browFox.ValorGrid2, browFox.ValorGridRow2);
                             Grid.KeyDown -= browFox.KeyDown;
                             Grid.KeyDown += browFox.KeyDown;
                         }
@@ -222,10 +220,7 @@ namespace JALRAZO
                         Grid = browFox801.Browse(Mensaje);
                         if (Grid != null)
                         {
-                            Grid.KeyPress -= browFox801.ValorGrid;
-                            Grid.KeyPress += browFox801.ValorGrid;
-                            Grid.DoubleClickRow -= browFox801.ValorGridRow;
-                            Grid.DoubleClickRow += browFox801.ValorGridRow;
+                            Enganchar(Grid, browFox801.ValorGrid, browFox801.ValorGridRow);
                             Grid.ClickCellButton -= browFox801.ClickCellButton;
                             Grid.ClickCellButton += browFox801.ClickCellButton;
                         }
@@ -234,10 +229,7 @@ namespace JALRAZO
                         Grid = browFox802.Browse(Mensaje);
                         if (Grid != null)
                         {
-                            Grid.KeyPress -= browFox802.ValorGrid;
-                            Grid.KeyPress += browFox802.ValorGrid;
-                            Grid.DoubleClickRow -= browFox802.ValorGridRow;
-                            Grid.DoubleClickRow += browFox802.ValorGridRow;
+                            Enganchar(Grid, browFox802.ValorGrid, browFox802.ValorGridRow);
                             Grid.ClickCellButton -= browFox802.ClickCellButton;
                             Grid.ClickCellButton += browFox802.ClickCellButton;
                         }
@@ -246,10 +238,7 @@ namespace JALRAZO
                         Grid = browFox803.Browse(Mensaje);
                         if (Grid != null)
                         {
-                            Grid.KeyPress -= browFox803.ValorGrid;
-                            Grid.KeyPress += browFox803.ValorGrid;
-                            Grid.DoubleClickRow -= browFox803.ValorGridRow;
-                            Grid.DoubleClickRow += browFox803.ValorGridRow;
+                            Enganchar(Grid, browFox803.ValorGrid, browFox803.ValorGridRow);
                             Grid.ClickCell -= browFox803.ValorClickCell;
                             Grid.ClickCell += browFox803.ValorClickCell;
                         }
@@ -273,6 +262,17 @@ namespace JALRAZO
             {
                 MostrarMensaje(err.Message + "    Dll: " + err.TargetSite.Module.FullyQualifiedName, JALRAZO.Properties.IdomaSettings.Default.MensajeError1_18 + "-" + err.TargetSite.Name + "  -  " + err.TargetSite.ToString(), false, err);
             }
+        }
+
+        /// <summary>
+        /// Engancha a la rejilla las teclas y el doble clic de un browse, una sola vez aunque la rejilla se reutilice
+        /// </summary>
+        private void Enganchar(UltraGrid Grid, KeyPressEventHandler Tecla, DoubleClickRowEventHandler Doble)
+        {
+            Grid.KeyPress -= Tecla;
+            Grid.KeyPress += Tecla;
+            Grid.DoubleClickRow -= Doble;
+            Grid.DoubleClickRow += Doble;
         }
 
         /// <summary>

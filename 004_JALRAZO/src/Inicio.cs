@@ -732,6 +732,7 @@ namespace JALRAZO
                 System.Data.DataColumn dataColumnEjecnucleo = new System.Data.DataColumn("ejecnucleo", System.Type.GetType("System.String"));
                 System.Data.DataColumn dataColumnNomempresa = new System.Data.DataColumn("nomempresa", System.Type.GetType("System.String"));
                 System.Data.DataColumn dataColumnMostrar = new System.Data.DataColumn("mostrar", System.Type.GetType("System.Boolean"));
+                dataColumnMostrar.DefaultValue = true;
 
                 JALRAZO.Properties.Settings.Default.nucleo.Columns.Add(dataColumnNomejec);
                 JALRAZO.Properties.Settings.Default.nucleo.Columns.Add(dataColumnEjecnucleo);

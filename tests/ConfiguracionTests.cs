@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using JALRAZO.Properties;
+using Xunit;
+
+namespace JALRAZO.Tests
+{
+    public class ConfiguracionTests
+    {
+        static readonly string Programa = LoginTests.Programa;
+        internal static readonly string Guardado = Application.CommonAppDataPath + "\\" + Settings.Default.XmlConfig;
+        const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+        static readonly Queue<string> Elecciones = new Queue<string>();
+        static Thread vigilante;
+
+        /// <summary>Cada diálogo de fichero o carpeta de Mono (CommonDialog+DialogForm) que se abra se contesta con
+        /// la siguiente ruta; sin ruta, o si algo falla, se cancela: nunca queda abierto. También cierra la
+        /// configuración que abre FormConfiguracion.ShowSplash (modal).</summary>
+        internal static void Responder(params string[] rutas)
+        {
+            lock (Elecciones)
+            {
+                Elecciones.Clear();
+                foreach (string r in rutas) Elecciones.Enqueue(r);
+            }
+            if (vigilante != null) return;
+            vigilante = new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(50);
+                    try
+                    {
+                        FormConfiguracion modal = FormConfiguracion.Instancia;
+                        if (modal != null && modal.Visible)
+                            modal.BeginInvoke((MethodInvoker)modal.Close);
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            if (f != null && f.GetType().Name == "DialogForm" && f.Tag == null)
+                            {
+                                f.Tag = "contestado";
+                                string ruta;
+                                lock (Elecciones) ruta = Elecciones.Count > 0 ? Elecciones.Dequeue() : null;
+                                f.BeginInvoke((MethodInvoker)(() => Contestar(f, ruta)));
+                            }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            });
+            vigilante.IsBackground = true;
+            vigilante.Start();
+        }
+
+        static void Contestar(Form f, string ruta)
+        {
+            try
+            {
+                object dialogo = f.GetType().GetField("owner", Privado).GetValue(f);
+                if (ruta == null) throw new InvalidOperationException();
+                bool carpeta = dialogo is FolderBrowserDialog;
+                if (carpeta)
+                    ((FolderBrowserDialog)dialogo).SelectedPath = ruta;
+                else
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Privado).GetValue(dialogo)).Text = ruta;
+                ((Button)(carpeta ? typeof(FolderBrowserDialog) : typeof(FileDialog))
+                    .GetField(carpeta ? "okButton" : "openSaveButton", Privado).GetValue(dialogo)).PerformClick();
+            }
+            catch (Exception)
+            {
+                f.DialogResult = DialogResult.Cancel;
+            }
+        }
+
+        static void Pulsar(FormConfiguracion f, string manejador)
+        {
+            typeof(FormConfiguracion).GetMethod(manejador, Privado).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+
+        static T Control<T>(Form f, string nombre) where T : Control
+        {
+            return (T)f.Controls.Find(nombre, true)[0];
+        }
+
+        [Fact]
+        public void AñadirProgramaYAceptarGuardaLaConfiguracionYElXml()
+        {
+            string datos = Ayudante.Preparar();
+            Textos.Restaurar(); // Aceptar guarda también IdomaSettings
+            Inicio.DefinirTablaNucleo();
+            File.Delete(Guardado);
+            using (FormConfiguracion f = new FormConfiguracion())
+            {
+                f.Show();
+                Responder(Programa, datos);
+                Pulsar(f, "btexenucleo_Click");
+                DataRow fila = Assert.Single(Settings.Default.nucleo.Rows.Cast<DataRow>());
+                Assert.Equal(Programa, fila["ejecnucleo"]);
+                Assert.Equal(datos + Path.DirectorySeparatorChar, fila["DirTrabajo"]);
+                Assert.Equal("nucleofox", Assert.Single(Control<ListBox>(f, "rutaexe").Items.Cast<object>()));
+
+                Ayudante.Respuesta = DialogResult.Yes;
+                Pulsar(f, "button1_Click");
+            }
+            Assert.Equal(IdomaSettings.Default.C1FormConfiguracion_18 + "|" + IdomaSettings.Default.M1FormConfiguracion_18, Ayudante.UltimoMensaje());
+            Assert.False(Settings.Default.Rutas);
+            string xml = File.ReadAllText(Guardado);
+            File.Delete(Guardado);
+            Assert.Contains("<ejecnucleo>" + Programa + "</ejecnucleo>", xml);
+            Assert.Contains("<DirTrabajo>" + datos + Path.DirectorySeparatorChar + "</DirTrabajo>", xml);
+        }
+
+        [Fact]
+        public void BorrarTodoVaciaLaListaYAceptarSinProgramasAvisa()
+        {
+            Ayudante.ConfigurarNucleo(Ayudante.Preparar());
+            File.Delete(Guardado);
+            using (FormConfiguracion f = new FormConfiguracion())
+            {
+                f.Show();
+                ListBox lista = Control<ListBox>(f, "rutaexe");
+                Assert.Equal(Programa + " ; ", Assert.Single(lista.Items.Cast<object>()));
+
+                Ayudante.Respuesta = DialogResult.No; // sin confirmar no se guarda nada
+                Pulsar(f, "button1_Click");
+                Assert.True(Settings.Default.Rutas);
+                Assert.False(File.Exists(Guardado));
+
+                Pulsar(f, "btnborrar_Click");
+                Assert.Empty(lista.Items);
+                Assert.Equal(0, Settings.Default.nucleo.Rows.Count);
+                Pulsar(f, "button1_Click");
+                Assert.Equal("Nucleo.NET|" + IdomaSettings.Default.M3FormConfiguracion_18, Ayudante.UltimoMensaje());
+            }
+        }
+
+        [Fact]
+        public void OpcionesIdiomaYCarpetaExcel()
+        {
+            string datos = Ayudante.Preparar();
+            Textos.Restaurar();
+            try
+            {
+                Ayudante.ConfigurarNucleo(datos);
+                Assert.True(LoginTests.Entrar("JUAN", "1234"));
+                Settings.Default.CloseTab = true;
+                Settings.Default.TamañoNucleo = "Minimized";
+                Settings.Default.RutaExcel = "/srv/excel";
+                using (FormConfiguracion f = new FormConfiguracion())
+                {
+                    f.Show();
+                    Assert.True(Control<CheckBox>(f, "chbclosetab").Checked);
+                    Assert.Equal("Minimizado", Control<ComboBox>(f, "tamañoexe").Text);
+                    Assert.Equal("/srv/excel", Control<TextBox>(f, "txtRutaExcelç").Text);
+
+                    Control<CheckBox>(f, "multiempresa").Checked = true;
+                    Control<ComboBox>(f, "tamañoexe").SelectedIndex = 1;
+                    Assert.True(Settings.Default.Multiempresa);
+                    Assert.Equal("Normal", Settings.Default.TamañoNucleo);
+
+                    Responder(datos);
+                    Pulsar(f, "btnrutaexcel_Click");
+                    Assert.Equal(datos + "\\", Settings.Default.RutaExcel);
+                    Assert.Equal(datos, Control<TextBox>(f, "txtRutaExcelç").Text);
+
+                    // elegir English en el combo de idiomas cambia el idioma y carga sus textos
+                    ((ComboBox)Control<Control>(f, "ultraCombo1").Controls[0]).SelectedIndex = 1;
+                    Assert.Equal(2, Settings.Default.Idioma);
+                    Assert.Equal("Accept", IdomaSettings.Default.cmdAceptar_15);
+                }
+                Assert.Empty(Ayudante.Mensajes);
+            }
+            finally
+            {
+                Textos.Restaurar();
+            }
+        }
+    }
+}

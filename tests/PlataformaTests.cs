@@ -1,0 +1,167 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using JALRAZO.Properties;
+using Xunit;
+
+namespace JALRAZO.Tests
+{
+    // Job 7: the web platform, against the stand-in server (stubs/FentefenPlatform) started in a private folder.
+    public class PlataformaTests : IDisposable
+    {
+        readonly string carpetaServidor = Path.Combine(Path.GetTempPath(), "jalrazo-pruebas", "servidor-" + Guid.NewGuid().ToString("N"));
+        readonly Process servidor;
+
+        public PlataformaTests()
+        {
+            Directory.CreateDirectory(carpetaServidor);
+            servidor = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FentefenPlatform.exe") + "\"")
+            { WorkingDirectory = carpetaServidor, UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.True(Esperar(() => ResponderGet("http://localhost:8733/"), 15000), "el servidor no contesta en el puerto 8733");
+            Assert.False(servidor.HasExited, "el puerto 8733 está ocupado por otro proceso");
+        }
+
+        public void Dispose()
+        {
+            try { servidor.Kill(); servidor.WaitForExit(5000); } catch (Exception) { }
+        }
+
+        static bool ResponderGet(string url)
+        {
+            try
+            {
+                WebRequest r = WebRequest.Create(url);
+                r.Timeout = 1000;
+                using (r.GetResponse()) return true;
+            }
+            catch (Exception) { return false; }
+        }
+
+        internal static bool Esperar(Func<bool> condicion, int ms = 10000)
+        {
+            // The completed events of a BackgroundWorker started on this thread come through its message loop.
+            for (DateTime fin = DateTime.Now.AddMilliseconds(ms); DateTime.Now < fin; Thread.Sleep(100))
+            {
+                Application.DoEvents();
+                if (condicion()) return true;
+            }
+            return condicion();
+        }
+
+        /// <summary>The nucleo row of the sample program and a login of the user through FormLogin.Login.</summary>
+        internal static void Entrar(string datos, string usuario, string clave)
+        {
+            Ayudante.ConfigurarNucleo(datos);
+            using (FormLogin login = new FormLogin())
+            {
+                login.Controls.Find("txtLogin", true)[0].Text = usuario;
+                login.Controls.Find("txtPassword", true)[0].Text = clave;
+                Assert.True(login.Login());
+            }
+            // Off Windows (no MONO_IOMAP) the trailing '\' of DirTrabajo is not a separator for System.IO.
+            Settings.Default.nucleo.Rows[0]["DirTrabajo"] = datos;
+        }
+
+        XElement[] Filas(string nombre)
+        {
+            string f = Path.Combine(carpetaServidor, "fentefen.xml");
+            try { return File.Exists(f) ? XDocument.Load(f).Root.Elements(nombre).ToArray() : new XElement[0]; }
+            catch (Exception) { return new XElement[0]; }
+        }
+
+        void GuardarConfig(string dispositivo, string valor)
+        {
+            new XDocument(new XElement("fentefen", new XElement("config", new XElement("device", dispositivo),
+                new XElement("module", "6"), new XElement("key", " version "), new XElement("value", valor))))
+                .Save(Path.Combine(carpetaServidor, "fentefen.xml"));
+        }
+
+        [Fact]
+        public void RegistrarContenedorDaDeAltaElEquipoYLosFicherosGrandes()
+        {
+            string datos = Ayudante.Preparar();
+            Entrar(datos, "JUAN", "1234");
+            Assert.True(Settings.Default.ControlTamañoFicheros);
+            Settings.Default.ModuleVersion = "7.1";
+            string cpu = new ProcessCPU().GetCPUID();
+            Assert.NotEqual("", cpu);
+            string grande = Path.Combine(datos, "historico.dat");
+            try
+            {
+                using (FileStream f = new FileStream(grande, FileMode.CreateNew)) f.SetLength(1932735284);
+                new MobillingClient().RegistrarContenedor("JUAN", true, false);
+                Assert.True(Esperar(() => Filas("device").Length > 0 && Filas("transaction").Length > 0 && !Settings.Default.ControlTamañoFicheros));
+            }
+            finally
+            {
+                File.Delete(grande);
+            }
+            XElement equipo = Filas("device").Single();
+            Assert.Equal(cpu, (string)equipo.Element("ID_Device"));
+            Assert.Equal("JUAN", (string)equipo.Element("User"));
+            Assert.Equal("B12345678", (string)equipo.Element("CIF"));
+            Assert.Equal(Environment.OSVersion.VersionString, (string)equipo.Element("OSx"));
+            // Architecture#cores#clock Mhz#page size Mb#screen#machine.
+            Assert.Matches("^" + Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE") + "#" + Environment.ProcessorCount + @"#\d+Mhz#" + Environment.SystemPageSize
+                + "Mb#" + Screen.PrimaryScreen.Bounds.Width + "x" + Screen.PrimaryScreen.Bounds.Height + "#" + Regex.Escape(Environment.MachineName) + "$", (string)equipo.Element("DeviceModelx"));
+            Assert.Equal("7.1", (string)equipo.Element("Versionx"));
+            Assert.Equal("nucleofox", (string)equipo.Element("URLorEXEx"));
+            Assert.Equal(datos, ((string)equipo.Element("DataPathX")).Trim());
+            Assert.Equal("Standalone", (string)equipo.Element("Others"));
+            XElement aviso = Filas("transaction").Single();
+            Assert.Equal(grande, (string)aviso.Element("Attachments"));
+            Assert.Equal((1932735284L / 1024).ToString(), (string)aviso.Element("value"));
+            Assert.Equal("EMPRESA1", (string)aviso.Element("User"));
+            Assert.Empty(Ayudante.Mensajes);
+
+            // Without RegistrarVersion the version goes empty; the size check ran once and is off now.
+            new MobillingClient().RegistrarContenedor("JUAN", false, false);
+            Assert.True(Esperar(() => Filas("device").Any(d => (string)d.Element("Versionx") == "")));
+            Assert.Single(Filas("device"));
+            Assert.Single(Filas("transaction"));
+        }
+
+        [Fact]
+        public void GetModuleConfigConVersionVaciaMarcaLaActualizacion()
+        {
+            Ayudante.Preparar();
+            string cpu = new ProcessCPU().GetCPUID();
+            using (FormDesktop escritorio = new FormDesktop())
+            {
+                GuardarConfig(cpu, "2.0");
+                new MobillingClient().GetModuleConfig(escritorio);
+                Esperar(() => false, 1500);
+                Assert.False(Settings.Default.Actualizar);
+
+                GuardarConfig(cpu, " ");
+                new MobillingClient().GetModuleConfig(escritorio);
+                Assert.True(Esperar(() => Settings.Default.Actualizar && Settings.Default.UpdateModuleFromWeb));
+            }
+        }
+
+        [Fact]
+        public void SinConexionNoSeEnviaNada()
+        {
+            string datos = Ayudante.Preparar();
+            Entrar(datos, "JUAN", "1234");
+            GuardarConfig(new ProcessCPU().GetCPUID(), "");
+            Settings.Default.PaginaWeb = "http://localhost:1/";
+            using (FormDesktop escritorio = new FormDesktop())
+            {
+                new MobillingClient().GetModuleConfig(escritorio);
+                new MobillingClient().RegistrarContenedor("JUAN", true, false);
+                Assert.True(Esperar(() => !Settings.Default.ControlTamañoFicheros, 5000));
+                Esperar(() => false, 1500);
+            }
+            Assert.Empty(Filas("device"));
+            Assert.False(Settings.Default.Actualizar);
+            Assert.Empty(Ayudante.Mensajes);
+        }
+    }
+}
