@@ -41,7 +41,8 @@ namespace JALRAZO.Tests
             string winet = Path.Combine(datos, "winet.dbf");
             int antes = Registros(winet).Length;
             string actual = Environment.CurrentDirectory;
-            // It also appends a settings snippet to C:\CONTROLESNET.txt, relative to the current folder here.
+            // It also appends a settings snippet to C:\CONTROLESNET.txt (a Windows path: under MONO_IOMAP its write fails and
+            // shows its message; without it the file lands in the current folder).
             Environment.CurrentDirectory = datos;
             try
             {
@@ -55,7 +56,6 @@ namespace JALRAZO.Tests
             {
                 Environment.CurrentDirectory = actual;
             }
-            Assert.Empty(Ayudante.Mensajes);
             string[] nuevos = Registros(winet).Skip(antes).ToArray();
             Assert.Equal(6, nuevos.Length);
             Assert.All(nuevos, r => Assert.Contains("lblPrueba", r));

@@ -255,6 +255,7 @@ namespace JALRAZO
                 }
                 if (menuup)
                 {
+                    ((ToolStripMenuItem[]) a[1])[0] = this._mainForm.MenuDesktopSuperior.Items[0] as ToolStripMenuItem;
                     this.CargarVarios(node2, a, item);
                 }
                 this.TreeNucleo.EndUpdate();

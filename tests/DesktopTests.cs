@@ -1,0 +1,185 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using JALRAZO.Properties;
+using Xunit;
+
+namespace JALRAZO.Tests
+{
+    /// <summary>Entrada al escritorio y lanzamientos, compartido con BrowseTests.</summary>
+    internal static class Escritorio
+    {
+        /// <summary>Login del usuario en el programa de ejemplo y el escritorio mostrado.</summary>
+        public static FormDesktop Entrar(string datos, string usuario, string clave)
+        {
+            Ayudante.ConfigurarNucleo(datos);
+            using (FormLogin login = new FormLogin())
+            {
+                Campo<TextBox>(login, "txtLogin").Text = usuario;
+                Campo<TextBox>(login, "txtPassword").Text = clave;
+                Assert.True(login.Login());
+            }
+            Settings.Default.Usuario = usuario;
+            FormDesktop escritorio = new FormDesktop();
+            escritorio.Show();
+            Application.DoEvents();
+            return escritorio;
+        }
+
+        public static T Campo<T>(object o, string nombre)
+        {
+            return (T)o.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static void Invocar(object o, string metodo, params object[] args)
+        {
+            o.GetType().GetMethod(metodo, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        public static TreeNPW Arbol(FormDesktop f) { return (TreeNPW)f.Controls["panelArbol"].Controls["TreeNPW"]; }
+
+        public static TreeView Favoritos(FormDesktop f) { return (TreeView)f.Controls["panelArbol"].Controls["TreeFavoritos"].Controls["treeView1"]; }
+
+        public static void Clic(TreeNPW arbol, TreeNode nodo)
+        {
+            arbol.treeview2_NodeMouseClick(arbol.TreeNucleo, new TreeNodeMouseClickEventArgs(nodo, MouseButtons.Left, 1, 0, 0));
+        }
+
+        /// <summary>Espera (hasta 5 s) a que nucleofox.log de la carpeta tenga la línea y devuelve el log.</summary>
+        public static string EsperarLog(string datos, string linea)
+        {
+            string log = Path.Combine(datos, "nucleofox.log");
+            string texto = "";
+            for (int i = 0; i < 100 && !texto.Contains(linea); i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+                texto = File.Exists(log) ? File.ReadAllText(log) : "";
+            }
+            return texto;
+        }
+
+        /// <summary>Copia de los mensajes, tomada bajo el cerrojo del vigilante de Ayudante.</summary>
+        public static string[] Mensajes()
+        {
+            lock (Ayudante.Mensajes) return Ayudante.Mensajes.ToArray();
+        }
+
+        public static void Cerrar(FormDesktop f)
+        {
+            foreach (Form hijo in f.MdiChildren) hijo.Dispose();
+            f.Dispose();
+        }
+    }
+
+    public class DesktopTests
+    {
+        internal static string Textos(TreeNodeCollection nodos)
+        {
+            return string.Join(",", nodos.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        static string Textos(ToolStripItemCollection items)
+        {
+            return string.Join(",", items.Cast<ToolStripItem>().Select(i => i is ToolStripSeparator ? "-" : i.Text));
+        }
+
+        static ToolStripMenuItem Menu(FormDesktop f, string padre, string texto)
+        {
+            return ((ToolStripMenuItem)f.MenuDesktopSuperior.Items.Cast<ToolStripItem>().First(i => i.Text == padre)).DropDownItems
+                .OfType<ToolStripMenuItem>().First(i => i.Text == texto);
+        }
+
+        [Fact]
+        public void EscritorioCargaArbolMenuYFavoritosYLaHojaLanzaElProgramaEnUnaVentanaHija()
+        {
+            string datos = Ayudante.Preparar();
+            FormDesktop f = Escritorio.Entrar(datos, "JUAN", "1234");
+            try
+            {
+                TreeNPW arbol = Escritorio.Arbol(f);
+                Assert.Equal("EMPRESA1", Textos(arbol.TreeNucleo.Nodes));
+                TreeNode ventas = arbol.TreeNucleo.Nodes["EMPRESA1"].Nodes[0];
+                Assert.Equal("Ventas,Utilidades", Textos(ventas.Parent.Nodes));
+                Assert.Equal("Clientes,Proveedores,Facturas", Textos(ventas.Nodes));
+                Assert.Equal("Emitir factura,Listado de facturas", Textos(ventas.Nodes[2].Nodes));
+                Assert.Empty(arbol.TABLAMENU.Select("Menu0='EMPRESA2'"));
+                Assert.Equal("Ventas,Utilidades", Textos(f.MenuDesktopSuperior.Items));
+                Assert.Equal("Clientes,Proveedores,-,Facturas,-,Agenda", Textos(((ToolStripMenuItem)f.MenuDesktopSuperior.Items[0]).DropDownItems));
+                TreeView favoritos = Escritorio.Favoritos(f);
+                Assert.Equal("EMPRESA1", Textos(favoritos.Nodes));
+                Assert.Equal("Clientes,Emitir factura", Textos(favoritos.Nodes[0].Nodes));
+
+                Escritorio.Clic(arbol, ventas.Nodes[0]);
+                Assert.Contains(datos + " #V1#1#JUAN\n", Escritorio.EsperarLog(datos, "#V1#1#JUAN"));
+                Assert.Equal("EMPRESA1 : Clientes", Assert.Single(f.MdiChildren).Text);
+            }
+            finally { Escritorio.Cerrar(f); }
+        }
+
+        [Fact]
+        public void MenuSuperiorFavoritoYVariosLanzanElPrograma()
+        {
+            string datos = Ayudante.Preparar();
+            FormDesktop f = Escritorio.Entrar(datos, "JUAN", "1234");
+            try
+            {
+                Menu(f, "Ventas", "Proveedores").PerformClick();
+                Assert.Contains(datos + " #V1#2#JUAN\n", Escritorio.EsperarLog(datos, "#V1#2#JUAN"));
+                TreeView favoritos = Escritorio.Favoritos(f);
+                Escritorio.Invocar(favoritos.Parent, "treeView1_NodeMouseClick", favoritos,
+                    new TreeNodeMouseClickEventArgs(favoritos.Nodes[0].Nodes[1], MouseButtons.Left, 1, 0, 0));
+                Assert.Contains(datos + " #V1#3#JUAN\n", Escritorio.EsperarLog(datos, "#V1#3#JUAN"));
+                ToolStripMenuItem agenda = f.MenuDesktopSuperior.Items.OfType<ToolStripMenuItem>()
+                    .SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == "Agenda");
+                agenda.PerformClick();
+                Assert.Contains(datos + " #A1#1#JUAN\n", Escritorio.EsperarLog(datos, "#A1#1#JUAN"));
+                Assert.Equal(new[] { "EMPRESA1 : Proveedores", "EMPRESA1 : Emitir factura", "EMPRESA1 : Agenda" }, f.MdiChildren.Select(h => h.Text));
+            }
+            finally { Escritorio.Cerrar(f); }
+        }
+
+        [Fact]
+        public void MenuDeNivelCeroOcultoQuedaFueraDelArbolYDelMenu()
+        {
+            string datos = Ayudante.Preparar();
+            FormDesktop f = Escritorio.Entrar(datos, "MARIA", "ABCD");
+            try
+            {
+                Assert.Equal("UTILIDADES", Inicio.menu0[0]);
+                TreeNode raiz = Escritorio.Arbol(f).TreeNucleo.Nodes["EMPRESA1"];
+                Assert.Equal("Ventas", Textos(raiz.Nodes));
+                Assert.Equal("Clientes,Proveedores,Facturas", Textos(raiz.Nodes[0].Nodes));
+                Assert.Equal("Ventas", Textos(f.MenuDesktopSuperior.Items));
+                Assert.Equal("Listado de facturas", Textos(Escritorio.Favoritos(f).Nodes[0].Nodes));
+            }
+            finally { Escritorio.Cerrar(f); }
+        }
+
+        [Fact]
+        public void ProgramaQueNoArrancaMuestraElErrorSinAbrirVentana()
+        {
+            string datos = Ayudante.Preparar();
+            FormDesktop f = Escritorio.Entrar(datos, "JUAN", "1234");
+            try
+            {
+                TreeNPW arbol = Escritorio.Arbol(f);
+                string falta = Path.Combine(datos, "NOEXISTE.EXE");
+                Settings.Default.nucleo.Rows[0]["ejecnucleo"] = falta;
+                Escritorio.Clic(arbol, arbol.TreeNucleo.Nodes[0].Nodes[0].Nodes[0]);
+                Assert.Contains("¡Nucleo.NET, ha ocurrido un error!|No se encuentra el ejecutable " + falta, Escritorio.Mensajes());
+                // un fichero que existe pero no se puede ejecutar: el error de Process.Start
+                Settings.Default.nucleo.Rows[0]["ejecnucleo"] = Path.Combine(datos, "wmenu.dbf");
+                Menu(f, "Ventas", "Clientes").PerformClick();
+                const string titulo = "¡Nucleo.NET, ha ocurrido un error!|";
+                Assert.Contains(Escritorio.Mensajes(), m => m.StartsWith(titulo) && m.Length > titulo.Length && !m.Contains("No se encuentra"));
+                Assert.Empty(f.MdiChildren);
+                Assert.False(File.Exists(Path.Combine(datos, "nucleofox.log")));
+            }
+            finally { Escritorio.Cerrar(f); }
+        }
+    }
+}
