@@ -18,7 +18,7 @@ namespace JALRAZO.Tests
         public void ProgramaMasNuevoEnActnucleoSeCopia()
         {
             string datos = Ayudante.Preparar();
-            PlataformaTests.Entrar(datos, "JUAN", "1234");
+            Ayudante.Entrar(datos, "JUAN", "1234");
             string programa = Path.Combine(Directory.CreateDirectory(Path.Combine(datos, "programa")).FullName, "nucleofox");
             File.WriteAllText(programa, "version 1");
             Settings.Default.nucleo.Rows[0]["ejecnucleo"] = programa;
@@ -35,7 +35,7 @@ namespace JALRAZO.Tests
                 actualizador.ActualizadorNucleo();
                 Assert.True(escritorio.actualizando);
                 string aviso = IdomaSettings.Default.C1ActualizarEjecutableNucleo_18 + "|" + IdomaSettings.Default.M1ActualizarEjecutableNucleo_18;
-                Assert.True(PlataformaTests.Esperar(() => Ayudante.UltimoMensaje() == aviso, 8000), Ayudante.UltimoMensaje());
+                Assert.True(Ayudante.Esperar(() => Ayudante.UltimoMensaje() == aviso, 8000), Ayudante.UltimoMensaje());
                 Assert.Equal("version 2", File.ReadAllText(programa));
             }
         }
@@ -44,7 +44,7 @@ namespace JALRAZO.Tests
         public void ModuloDesktopMasNuevoMarcaLaActualizacion()
         {
             string datos = Ayudante.Preparar();
-            PlataformaTests.Entrar(datos, "JUAN", "1234");
+            Ayudante.Entrar(datos, "JUAN", "1234");
             Settings.Default.NombreModuloDesktop = "modulo-" + Guid.NewGuid().ToString("N") + ".msi";
             string enTemp = new DirectoryInfo(Path.GetTempPath()).FullName + "\\" + Settings.Default.NombreModuloDesktop;
             string nuevo = EnActnucleo(datos, Settings.Default.NombreModuloDesktop);

@@ -59,6 +59,35 @@ namespace JALRAZO.Tests
             new XmlConfiguracion().AgregarNuevaLinea(datos, Path.Combine(Raiz, "stubs", "NucleoFox", "nucleofox"), "");
         }
 
+        /// <summary>FormLogin.Login() with the user and password typed into the form.</summary>
+        public static bool Entrar(string usuario, string clave)
+        {
+            using (FormLogin login = new FormLogin())
+            {
+                login.Controls.Find("txtLogin", true)[0].Text = usuario;
+                login.Controls.Find("txtPassword", true)[0].Text = clave;
+                return login.Login();
+            }
+        }
+
+        /// <summary>The nucleo row of the sample program in the data folder and a right login of the user.</summary>
+        public static void Entrar(string datos, string usuario, string clave)
+        {
+            ConfigurarNucleo(datos);
+            Assert.True(Entrar(usuario, clave));
+        }
+
+        /// <summary>Waits up to ms for the condition, running the window messages meanwhile (BackgroundWorker events come through them).</summary>
+        public static bool Esperar(Func<bool> condicion, int ms = 10000)
+        {
+            for (DateTime fin = DateTime.Now.AddMilliseconds(ms); DateTime.Now < fin; Thread.Sleep(100))
+            {
+                Application.DoEvents();
+                if (condicion()) return true;
+            }
+            return condicion();
+        }
+
         public static string UltimoMensaje()
         {
             lock (Mensajes) return Mensajes.Count == 0 ? null : Mensajes[Mensajes.Count - 1];

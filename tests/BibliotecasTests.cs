@@ -25,7 +25,7 @@ namespace JALRAZO.Tests
         public void LoginWebDaElCifDeLaEmpresaVisible()
         {
             string datos = Ayudante.Preparar();
-            PlataformaTests.Entrar(datos, "JUAN", "1234");
+            Ayudante.Entrar(datos, "JUAN", "1234");
             LoginWebFentefen web = new LoginWebFentefen();
             Assert.Equal("B12345678", web.LoginWeb());
             Assert.Equal("EMPRESA1 S.L.", web.empresa);
@@ -71,7 +71,7 @@ namespace JALRAZO.Tests
         public void MenuVacioDejaFueraLaEmpresa()
         {
             string datos = Ayudante.Preparar();
-            PlataformaTests.Entrar(datos, "JUAN", "1234");
+            Ayudante.Entrar(datos, "JUAN", "1234");
             using (FileStream f = new FileStream(Path.Combine(datos, "wmenu.dbf"), FileMode.Open))
             {
                 f.Position = 4;

@@ -148,7 +148,7 @@ namespace JALRAZO.Tests
             try
             {
                 Ayudante.ConfigurarNucleo(datos);
-                Assert.True(LoginTests.Entrar("JUAN", "1234"));
+                Assert.True(Ayudante.Entrar("JUAN", "1234"));
                 Settings.Default.CloseTab = true;
                 Settings.Default.TamañoNucleo = "Minimized";
                 Settings.Default.RutaExcel = "/srv/excel";

@@ -15,13 +15,7 @@ namespace JALRAZO.Tests
         /// <summary>Login del usuario en el programa de ejemplo y el escritorio mostrado.</summary>
         public static FormDesktop Entrar(string datos, string usuario, string clave)
         {
-            Ayudante.ConfigurarNucleo(datos);
-            using (FormLogin login = new FormLogin())
-            {
-                Campo<TextBox>(login, "txtLogin").Text = usuario;
-                Campo<TextBox>(login, "txtPassword").Text = clave;
-                Assert.True(login.Login());
-            }
+            Ayudante.Entrar(datos, usuario, clave);
             Settings.Default.Usuario = usuario;
             FormDesktop escritorio = new FormDesktop();
             escritorio.Show();
@@ -52,14 +46,8 @@ namespace JALRAZO.Tests
         public static string EsperarLog(string datos, string linea)
         {
             string log = Path.Combine(datos, "nucleofox.log");
-            string texto = "";
-            for (int i = 0; i < 100 && !texto.Contains(linea); i++)
-            {
-                Thread.Sleep(50);
-                Application.DoEvents();
-                texto = File.Exists(log) ? File.ReadAllText(log) : "";
-            }
-            return texto;
+            Ayudante.Esperar(() => File.Exists(log) && File.ReadAllText(log).Contains(linea), 5000);
+            return File.Exists(log) ? File.ReadAllText(log) : "";
         }
 
         /// <summary>Copia de los mensajes, tomada bajo el cerrojo del vigilante de Ayudante.</summary>

@@ -48,7 +48,7 @@ namespace JALRAZO.Tests
             DLLSECUR.ProcessLauncher lanzador = new DLLSECUR.ProcessLauncher();
             // Off Windows Mono starts the process as the current user, without the service user.
             Assert.Equal("", lanzador.LanzarEjecutable(Cifrar("clave"), Process.GetCurrentProcess(), "", "nucleofox", datos));
-            Assert.True(PlataformaTests.Esperar(() => File.Exists(Path.Combine(datos, "nucleofox.log")), 5000));
+            Assert.True(Ayudante.Esperar(() => File.Exists(Path.Combine(datos, "nucleofox.log")), 5000));
             string error = lanzador.LanzarEjecutable(Cifrar("clave"), Process.GetCurrentProcess(), "", "noexiste", datos);
             Assert.Contains(Path.Combine(datos, "noexiste"), error);
             Assert.Empty(Ayudante.Mensajes);

@@ -28,14 +28,14 @@ namespace JALRAZO.Tests
             try
             {
                 Ayudante.ConfigurarNucleo(datos);
-                Assert.True(LoginTests.Entrar("MARIA", "ABCD"));
+                Assert.True(Ayudante.Entrar("MARIA", "ABCD"));
                 new CompilarMultilenguajeIdoma().CargarTablaIdioma();
                 Assert.Equal("Accept", IdomaSettings.Default.cmdAceptar_15);
                 Assert.Equal("Wrong authentication!", IdomaSettings.Default.LoginC1_18);
                 using (FormLogin login = new FormLogin())
                     Assert.Equal("Accept", login.Controls.Find("cmdAceptar", true)[0].Text);
 
-                Assert.True(LoginTests.Entrar("JUAN", "1234"));
+                Assert.True(Ayudante.Entrar("JUAN", "1234"));
                 new CompilarMultilenguajeIdoma().CargarTablaIdioma();
                 Assert.Equal("Aceptar", IdomaSettings.Default.cmdAceptar_15);
                 Assert.Equal("¡Autentificación incorrecta!", IdomaSettings.Default.LoginC1_18);
@@ -61,7 +61,7 @@ namespace JALRAZO.Tests
             try
             {
                 Ayudante.ConfigurarNucleo(datos);
-                Assert.True(LoginTests.Entrar("JUAN", "1234"));
+                Assert.True(Ayudante.Entrar("JUAN", "1234"));
                 new CompilarMultilenguajeIdoma().CargarTablaIdioma();
                 Assert.Equal("(Todos)", TextoFiltrosSettings.Default["FiltroTodos"]);
                 Assert.Equal("Aceptar", IdomaSettings.Default.cmdAceptar_15); // los de tipo < 29 siguen cargándose

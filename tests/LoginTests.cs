@@ -10,17 +10,6 @@ namespace JALRAZO.Tests
     {
         internal static readonly string Programa = Path.Combine(Ayudante.Raiz, "stubs", "NucleoFox", "nucleofox");
 
-        /// <summary>Login() con el usuario y la clave escritos en el formulario.</summary>
-        internal static bool Entrar(string usuario, string clave)
-        {
-            using (FormLogin login = new FormLogin())
-            {
-                login.Controls.Find("txtLogin", true)[0].Text = usuario;
-                login.Controls.Find("txtPassword", true)[0].Text = clave;
-                return login.Login();
-            }
-        }
-
         static DataRow Fila(int i)
         {
             return Settings.Default.nucleo.Rows[i];
@@ -47,7 +36,7 @@ namespace JALRAZO.Tests
         {
             Ayudante.ConfigurarNucleo(Ayudante.Preparar());
             Settings.Default.Idioma = 2;
-            Assert.True(Entrar("juan", "1234"));
+            Assert.True(Ayudante.Entrar("juan", "1234"));
             Assert.Empty(Ayudante.Mensajes);
             Assert.Equal("EMPRESA1", Fila(0)["nomempresa"]);
             Assert.Equal("EMPRESA1", Fila(0)["NombreMultiempresa"]);
@@ -64,7 +53,7 @@ namespace JALRAZO.Tests
         public void LoginIncorrectoMuestraElErrorYDevuelveFalse()
         {
             Ayudante.ConfigurarNucleo(Ayudante.Preparar());
-            Assert.False(Entrar("JUAN", "9999"));
+            Assert.False(Ayudante.Entrar("JUAN", "9999"));
             Assert.Equal(IdomaSettings.Default.LoginC1_18 + "|" + IdomaSettings.Default.LoginM1_18, Ayudante.UltimoMensaje());
             Assert.False((bool)Fila(0)["mostrar"]);
             Assert.False(Settings.Default.Administrador);
@@ -75,7 +64,7 @@ namespace JALRAZO.Tests
         {
             string datos = Ayudante.Preparar();
             Ayudante.ConfigurarNucleo(datos);
-            Assert.True(Entrar("MARIA", "ABCD"));
+            Assert.True(Ayudante.Entrar("MARIA", "ABCD"));
             Assert.Equal("UTILIDADES", Inicio.menu0[0]);
             Assert.Equal(2, Settings.Default.Idioma);
             Assert.True((bool)Fila(0)["mostrar"]); // su menuidioma NUCLEOFOX=2 casa con el idioma
@@ -102,7 +91,7 @@ namespace JALRAZO.Tests
             new XmlConfiguracion().AgregarNuevaLinea(repetida, Programa, "");
             new XmlConfiguracion().AgregarNuevaLinea(otroIdioma, Programa, "");
 
-            Assert.True(Entrar("MARIA", "ABCD"));
+            Assert.True(Ayudante.Entrar("MARIA", "ABCD"));
             Assert.True((bool)Fila(0)["mostrar"]);
             Assert.False((bool)Fila(0)["VisibleMultiempresa"]);
             Assert.False((bool)Fila(1)["mostrar"]);

@@ -23,7 +23,7 @@ namespace JALRAZO.Tests
             Directory.CreateDirectory(carpetaServidor);
             servidor = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FentefenPlatform.exe") + "\"")
             { WorkingDirectory = carpetaServidor, UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.True(Esperar(() => ResponderGet("http://localhost:8733/"), 15000), "el servidor no contesta en el puerto 8733");
+            Assert.True(Ayudante.Esperar(() => ResponderGet("http://localhost:8733/"), 15000), "el servidor no contesta en el puerto 8733");
             Assert.False(servidor.HasExited, "el puerto 8733 está ocupado por otro proceso");
         }
 
@@ -41,31 +41,6 @@ namespace JALRAZO.Tests
                 using (r.GetResponse()) return true;
             }
             catch (Exception) { return false; }
-        }
-
-        internal static bool Esperar(Func<bool> condicion, int ms = 10000)
-        {
-            // The completed events of a BackgroundWorker started on this thread come through its message loop.
-            for (DateTime fin = DateTime.Now.AddMilliseconds(ms); DateTime.Now < fin; Thread.Sleep(100))
-            {
-                Application.DoEvents();
-                if (condicion()) return true;
-            }
-            return condicion();
-        }
-
-        /// <summary>The nucleo row of the sample program and a login of the user through FormLogin.Login.</summary>
-        internal static void Entrar(string datos, string usuario, string clave)
-        {
-            Ayudante.ConfigurarNucleo(datos);
-            using (FormLogin login = new FormLogin())
-            {
-                login.Controls.Find("txtLogin", true)[0].Text = usuario;
-                login.Controls.Find("txtPassword", true)[0].Text = clave;
-                Assert.True(login.Login());
-            }
-            // Off Windows (no MONO_IOMAP) the trailing '\' of DirTrabajo is not a separator for System.IO.
-            Settings.Default.nucleo.Rows[0]["DirTrabajo"] = datos;
         }
 
         XElement[] Filas(string nombre)
@@ -86,7 +61,7 @@ namespace JALRAZO.Tests
         public void RegistrarContenedorDaDeAltaElEquipoYLosFicherosGrandes()
         {
             string datos = Ayudante.Preparar();
-            Entrar(datos, "JUAN", "1234");
+            Ayudante.Entrar(datos, "JUAN", "1234");
             Assert.True(Settings.Default.ControlTamañoFicheros);
             Settings.Default.ModuleVersion = "7.1";
             string cpu = new ProcessCPU().GetCPUID();
@@ -96,7 +71,7 @@ namespace JALRAZO.Tests
             {
                 using (FileStream f = new FileStream(grande, FileMode.CreateNew)) f.SetLength(1932735284);
                 new MobillingClient().RegistrarContenedor("JUAN", true, false);
-                Assert.True(Esperar(() => Filas("device").Length > 0 && Filas("transaction").Length > 0 && !Settings.Default.ControlTamañoFicheros));
+                Assert.True(Ayudante.Esperar(() => Filas("device").Length > 0 && Filas("transaction").Length > 0 && !Settings.Default.ControlTamañoFicheros));
             }
             finally
             {
@@ -112,7 +87,7 @@ namespace JALRAZO.Tests
                 + "Mb#" + Screen.PrimaryScreen.Bounds.Width + "x" + Screen.PrimaryScreen.Bounds.Height + "#" + Regex.Escape(Environment.MachineName) + "$", (string)equipo.Element("DeviceModelx"));
             Assert.Equal("7.1", (string)equipo.Element("Versionx"));
             Assert.Equal("nucleofox", (string)equipo.Element("URLorEXEx"));
-            Assert.Equal(datos, ((string)equipo.Element("DataPathX")).Trim());
+            Assert.Equal(Settings.Default.nucleo.Rows[0]["DirTrabajo"].ToString(), ((string)equipo.Element("DataPathX")).Trim());
             Assert.Equal("Standalone", (string)equipo.Element("Others"));
             XElement aviso = Filas("transaction").Single();
             Assert.Equal(grande, (string)aviso.Element("Attachments"));
@@ -122,7 +97,7 @@ namespace JALRAZO.Tests
 
             // Without RegistrarVersion the version goes empty; the size check ran once and is off now.
             new MobillingClient().RegistrarContenedor("JUAN", false, false);
-            Assert.True(Esperar(() => Filas("device").Any(d => (string)d.Element("Versionx") == "")));
+            Assert.True(Ayudante.Esperar(() => Filas("device").Any(d => (string)d.Element("Versionx") == "")));
             Assert.Single(Filas("device"));
             Assert.Single(Filas("transaction"));
         }
@@ -136,12 +111,12 @@ namespace JALRAZO.Tests
             {
                 GuardarConfig(cpu, "2.0");
                 new MobillingClient().GetModuleConfig(escritorio);
-                Esperar(() => false, 1500);
+                Ayudante.Esperar(() => false, 1500);
                 Assert.False(Settings.Default.Actualizar);
 
                 GuardarConfig(cpu, " ");
                 new MobillingClient().GetModuleConfig(escritorio);
-                Assert.True(Esperar(() => Settings.Default.Actualizar && Settings.Default.UpdateModuleFromWeb));
+                Assert.True(Ayudante.Esperar(() => Settings.Default.Actualizar && Settings.Default.UpdateModuleFromWeb));
             }
         }
 
@@ -149,15 +124,15 @@ namespace JALRAZO.Tests
         public void SinConexionNoSeEnviaNada()
         {
             string datos = Ayudante.Preparar();
-            Entrar(datos, "JUAN", "1234");
+            Ayudante.Entrar(datos, "JUAN", "1234");
             GuardarConfig(new ProcessCPU().GetCPUID(), "");
             Settings.Default.PaginaWeb = "http://localhost:1/";
             using (FormDesktop escritorio = new FormDesktop())
             {
                 new MobillingClient().GetModuleConfig(escritorio);
                 new MobillingClient().RegistrarContenedor("JUAN", true, false);
-                Assert.True(Esperar(() => !Settings.Default.ControlTamañoFicheros, 5000));
-                Esperar(() => false, 1500);
+                Assert.True(Ayudante.Esperar(() => !Settings.Default.ControlTamañoFicheros, 5000));
+                Ayudante.Esperar(() => false, 1500);
             }
             Assert.Empty(Filas("device"));
             Assert.False(Settings.Default.Actualizar);
