@@ -25,7 +25,10 @@ namespace JALRAZO.Tests
         public void LoginWebDaElCifDeLaEmpresaVisible()
         {
             string datos = Ayudante.Preparar();
-            Ayudante.Entrar(datos, "JUAN", "1234");
+            // a program just configured is shown until a login says otherwise: the first start's registration reads its CIF
+            Ayudante.ConfigurarNucleo(datos);
+            Assert.Equal("B12345678", new LoginWebFentefen().LoginWeb());
+            Assert.True(Ayudante.Entrar("JUAN", "1234"));
             LoginWebFentefen web = new LoginWebFentefen();
             Assert.Equal("B12345678", web.LoginWeb());
             Assert.Equal("EMPRESA1 S.L.", web.empresa);
