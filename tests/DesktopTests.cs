@@ -148,6 +148,24 @@ namespace JALRAZO.Tests
         }
 
         [Fact]
+        public void EmpresaSinMenuSuperiorCargaSuRaizSinMensaje()
+        {
+            string datos = Ayudante.Preparar();
+            Ayudante.Entrar(datos, "JUAN", "1234");
+            Settings.Default.nucleo.Rows[0]["nomempresa"] = "SINMENU"; // ninguna fila de wmenu.dbf es suya
+            FormDesktop f = new FormDesktop();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal("SINMENU", Assert.Single(Escritorio.Arbol(f).TreeNucleo.Nodes.Cast<TreeNode>()).Name);
+                Assert.Empty(f.MenuDesktopSuperior.Items);
+                Assert.Empty(Escritorio.Mensajes());
+            }
+            finally { Escritorio.Cerrar(f); }
+        }
+
+        [Fact]
         public void ProgramaQueNoArrancaMuestraElErrorSinAbrirVentana()
         {
             string datos = Ayudante.Preparar();

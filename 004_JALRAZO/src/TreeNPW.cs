@@ -253,7 +253,7 @@ namespace JALRAZO
                         item.DropDownItems.Add(new ToolStripSeparator());
                     }
                 }
-                if (menuup)
+                if (menuup && this._mainForm.MenuDesktopSuperior.Items.Count > 0)
                 {
                     ((ToolStripMenuItem[]) a[1])[0] = this._mainForm.MenuDesktopSuperior.Items[0] as ToolStripMenuItem;
                     this.CargarVarios(node2, a, item);
