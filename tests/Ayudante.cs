@@ -1,5 +1,6 @@
-// Test helpers: a watcher that closes every message box that opens and records its text, settings
-// back to their defaults, and a private copy of the sample company data folder.
+// Test helpers: a watcher that answers every message box once it is shown, records its text and
+// cancels it if it is still open 10 s later, settings back to their defaults, and a private copy of
+// the sample company data folder.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -109,11 +110,21 @@ namespace JALRAZO.Tests
                         foreach (Form f in Application.OpenForms) abiertas.Add(f);
                         foreach (Form f in abiertas)
                         {
-                            if (f == null || f.GetType().Name != "MessageBoxForm" || f.Tag != null) continue;
-                            f.Tag = "cerrado";
-                            lock (Mensajes) Mensajes.Add(f.Text + "|" + texto.GetValue(f));
-                            DialogResult r = Respuesta;
-                            f.BeginInvoke((MethodInvoker)(() => f.DialogResult = r));
+                            if (f == null || f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                            if (f.Tag == null)
+                            {
+                                f.Tag = DateTime.Now;
+                                lock (Mensajes) Mensajes.Add(f.Text + "|" + texto.GetValue(f));
+                                DialogResult r = Respuesta;
+                                f.BeginInvoke((MethodInvoker)(() => f.DialogResult = r));
+                            }
+                            else if (DateTime.Now - (DateTime)f.Tag > TimeSpan.FromSeconds(10))
+                            {
+                                // still open 10 s after the answer: cancelled, and recorded so the test fails
+                                f.Tag = DateTime.Now;
+                                lock (Mensajes) Mensajes.Add(f.Text + "|sin cerrar: cancelado");
+                                f.BeginInvoke((MethodInvoker)(() => f.DialogResult = DialogResult.Cancel));
+                            }
                         }
                     }
                     catch (Exception)

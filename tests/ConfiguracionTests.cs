@@ -17,11 +17,16 @@ namespace JALRAZO.Tests
         internal static readonly string Guardado = Application.CommonAppDataPath + "\\" + Settings.Default.XmlConfig;
         const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly Queue<string> Elecciones = new Queue<string>();
+        /// <summary>Por diálogo: cuándo se vio mostrado por primera vez y cuándo se contestó por última vez.</summary>
+        static readonly Dictionary<Form, DateTime> Vistos = new Dictionary<Form, DateTime>(), Contestados = new Dictionary<Form, DateTime>();
+        /// <summary>Diálogos que seguían abiertos 10 s después de mostrarse y se cancelaron; Pulsar falla si hay alguno.</summary>
+        static readonly List<string> Cancelados = new List<string>();
         static Thread vigilante;
 
-        /// <summary>Cada diálogo de fichero o carpeta de Mono (CommonDialog+DialogForm) que se abra se contesta con
-        /// la siguiente ruta; sin ruta, o si algo falla, se cancela: nunca queda abierto. También cierra la
-        /// configuración que abre FormConfiguracion.ShowSplash (modal).</summary>
+        /// <summary>Cada diálogo de fichero o carpeta de Mono (CommonDialog+DialogForm) se contesta, una vez
+        /// mostrado, con la siguiente ruta, y otra vez cada segundo mientras siga abierto; sin ruta, o si algo
+        /// falla, se cancela. Si sigue abierto 10 s después de mostrarse, se cancela y se anota: nunca queda
+        /// abierto. También cierra la configuración que abre FormConfiguracion.ShowSplash (modal).</summary>
         internal static void Responder(params string[] rutas)
         {
             lock (Elecciones)
@@ -41,13 +46,8 @@ namespace JALRAZO.Tests
                         if (modal != null && modal.Visible)
                             modal.BeginInvoke((MethodInvoker)modal.Close);
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                            if (f != null && f.GetType().Name == "DialogForm" && f.Tag == null)
-                            {
-                                f.Tag = "contestado";
-                                string ruta;
-                                lock (Elecciones) ruta = Elecciones.Count > 0 ? Elecciones.Dequeue() : null;
-                                f.BeginInvoke((MethodInvoker)(() => Contestar(f, ruta)));
-                            }
+                            if (f != null && f.GetType().Name == "DialogForm" && f.Visible)
+                                f.BeginInvoke((MethodInvoker)(() => Contestar(f)));
                     }
                     catch (Exception)
                     {
@@ -58,29 +58,51 @@ namespace JALRAZO.Tests
             vigilante.Start();
         }
 
-        static void Contestar(Form f, string ruta)
+        /// <summary>En el hilo del diálogo: lo contesta en cuanto su botón se puede pulsar, o lo cancela
+        /// si sigue abierto 10 s después de mostrarse.</summary>
+        static void Contestar(Form f)
         {
-            try
+            lock (Elecciones)
             {
-                object dialogo = f.GetType().GetField("owner", Privado).GetValue(f);
-                if (ruta == null) throw new InvalidOperationException();
-                bool carpeta = dialogo is FolderBrowserDialog;
-                if (carpeta)
-                    ((FolderBrowserDialog)dialogo).SelectedPath = ruta;
-                else
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Privado).GetValue(dialogo)).Text = ruta;
-                ((Button)(carpeta ? typeof(FolderBrowserDialog) : typeof(FileDialog))
-                    .GetField(carpeta ? "okButton" : "openSaveButton", Privado).GetValue(dialogo)).PerformClick();
-            }
-            catch (Exception)
-            {
-                f.DialogResult = DialogResult.Cancel;
+                DateTime visto, contestado;
+                if (!f.Visible) return;
+                if (!Vistos.TryGetValue(f, out visto)) Vistos[f] = visto = DateTime.Now;
+                if (DateTime.Now - visto > TimeSpan.FromSeconds(10))
+                {
+                    Cancelados.Add(f.Text);
+                    f.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                if (Contestados.TryGetValue(f, out contestado) && DateTime.Now - contestado < TimeSpan.FromSeconds(1)) return;
+                try
+                {
+                    object dialogo = f.GetType().GetField("owner", Privado).GetValue(f);
+                    bool carpeta = dialogo is FolderBrowserDialog;
+                    Button boton = (Button)(carpeta ? typeof(FolderBrowserDialog) : typeof(FileDialog))
+                        .GetField(carpeta ? "okButton" : "openSaveButton", Privado).GetValue(dialogo);
+                    if (!boton.CanSelect) return; // aún no se puede pulsar: el vigilante vuelve a intentarlo
+                    Contestados[f] = DateTime.Now;
+                    if (f.Tag == null) f.Tag = Elecciones.Count > 0 ? Elecciones.Dequeue() : "";
+                    string ruta = (string)f.Tag;
+                    if (ruta == "") throw new InvalidOperationException();
+                    if (carpeta)
+                        ((FolderBrowserDialog)dialogo).SelectedPath = ruta;
+                    else
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Privado).GetValue(dialogo)).Text = ruta;
+                    boton.PerformClick();
+                }
+                catch (Exception)
+                {
+                    f.DialogResult = DialogResult.Cancel;
+                }
             }
         }
 
         static void Pulsar(FormConfiguracion f, string manejador)
         {
+            lock (Elecciones) Cancelados.Clear();
             typeof(FormConfiguracion).GetMethod(manejador, Privado).Invoke(f, new object[] { null, EventArgs.Empty });
+            lock (Elecciones) Assert.True(Cancelados.Count == 0, "Diálogos sin contestar, cancelados: " + string.Join(", ", Cancelados));
         }
 
         static T Control<T>(Form f, string nombre) where T : Control
