@@ -120,6 +120,10 @@ namespace JALRAZO.Tests
             using (FormConfiguracion f = new FormConfiguracion())
             {
                 f.Show();
+                Responder(Programa, ""); // sin carpeta de trabajo no se añade nada
+                Pulsar(f, "btexenucleo_Click");
+                Assert.Equal(0, Settings.Default.nucleo.Rows.Count);
+                Assert.Empty(Control<ListBox>(f, "rutaexe").Items);
                 Responder(Programa, datos);
                 Pulsar(f, "btexenucleo_Click");
                 DataRow fila = Assert.Single(Settings.Default.nucleo.Rows.Cast<DataRow>());
@@ -163,6 +167,22 @@ namespace JALRAZO.Tests
         }
 
         [Fact]
+        public void CancelarDescartaLosCambiosSinGuardar()
+        {
+            Ayudante.ConfigurarNucleo(Ayudante.Preparar());
+            Settings.Default.Save();
+            using (FormConfiguracion f = new FormConfiguracion())
+            {
+                f.Show();
+                Control<CheckBox>(f, "multiempresa").Checked = true;
+                Pulsar(f, "btnborrar_Click");
+                Pulsar(f, "cmdCancelar_Click");
+            }
+            Assert.False(Settings.Default.Multiempresa);
+            Assert.Equal(Programa, Assert.Single(Settings.Default.nucleo.Rows.Cast<DataRow>())["ejecnucleo"]);
+        }
+
+        [Fact]
         public void OpcionesIdiomaYCarpetaExcel()
         {
             string datos = Ayudante.Preparar();
@@ -190,6 +210,9 @@ namespace JALRAZO.Tests
                     Pulsar(f, "btnrutaexcel_Click");
                     Assert.Equal(datos + "\\", Settings.Default.RutaExcel);
                     Assert.Equal(datos, Control<TextBox>(f, "txtRutaExcelç").Text);
+                    Responder(""); // cancelar la carpeta la deja como estaba
+                    Pulsar(f, "btnrutaexcel_Click");
+                    Assert.Equal(datos + "\\", Settings.Default.RutaExcel);
 
                     // elegir English en el combo de idiomas cambia el idioma y carga sus textos
                     ((ComboBox)Control<Control>(f, "ultraCombo1").Controls[0]).SelectedIndex = 1;

@@ -74,6 +74,17 @@ namespace JALRAZO.Tests
             new XmlConfiguracion().CargarConfiguracionNucleo(fichero);
             Assert.Equal(2, Settings.Default.nucleo.Rows.Count);
             Assert.StartsWith("GuardarConfiguraciónNucleo|", Ayudante.UltimoMensaje());
+
+            // Con esquema incrustado: una columna xsd:date se lee como texto y una xsd:dateTime sigue siendo fecha
+            File.WriteAllText(fichero, "<ds><xsd:schema id=\"ds\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:msdata=\"urn:schemas-microsoft-com:xml-msdata\">"
+                + "<xsd:element name=\"ds\" msdata:IsDataSet=\"true\"><xsd:complexType><xsd:choice maxOccurs=\"unbounded\"><xsd:element name=\"f_w\"><xsd:complexType><xsd:sequence>"
+                + "<xsd:element name=\"RUTA\" type=\"xsd:string\"/><xsd:element name=\"EJECUTABLE\" type=\"xsd:string\"/><xsd:element name=\"EMPRESA\" type=\"xsd:string\"/>"
+                + "<xsd:element name=\"ALTA\" type=\"xsd:date\"/><xsd:element name=\"CAMBIO\" type=\"xsd:dateTime\"/>"
+                + "</xsd:sequence></xsd:complexType></xsd:element></xsd:choice></xsd:complexType></xsd:element></xsd:schema>"
+                + "<f_w><RUTA>" + datos + "</RUTA><EJECUTABLE>" + Programa + "</EJECUTABLE><EMPRESA>EMPRESA3</EMPRESA><ALTA>2024-01-15</ALTA><CAMBIO>2024-01-15T10:30:00</CAMBIO></f_w></ds>");
+            new XmlConfiguracion().CargarConfiguracionNucleo(fichero);
+            Assert.Equal(3, Settings.Default.nucleo.Rows.Count);
+            Assert.Equal("EMPRESA3", Settings.Default.nucleo.Rows[2]["NombreMultiempresa"]);
         }
 
         [Fact]

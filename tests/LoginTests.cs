@@ -57,6 +57,9 @@ namespace JALRAZO.Tests
             Assert.Equal(IdomaSettings.Default.LoginC1_18 + "|" + IdomaSettings.Default.LoginM1_18, Ayudante.UltimoMensaje());
             Assert.False((bool)Fila(0)["mostrar"]);
             Assert.False(Settings.Default.Administrador);
+            // la cuenta fija de administrador no entra sin una clave configurada
+            Assert.False(Ayudante.Entrar("ADMINIGARLE", "ADMIN_PASSWORD_PLACEHOLDER"));
+            Assert.False(Settings.Default.Administrador);
         }
 
         [Fact]

@@ -16,9 +16,8 @@ namespace JALRAZO {
                 {
                     byte[] streamBytes;
             
-                    FileStream fs = File.OpenRead(filename);
-                    streamBytes=this.ConvertStreamToByteBuffer(fs);
-                    fs.Close();
+                    using (FileStream fs = File.OpenRead(filename))
+                        streamBytes=this.ConvertStreamToByteBuffer(fs);
                     return streamBytes;
                 }
                 catch

@@ -43,6 +43,7 @@ namespace JALRAZO
                     {
                         Instancia = new FormConfiguracion();
                         Instancia.ShowDialog();
+                        Instancia.Dispose();
                         Application.DoEvents();
                     }
                 }
@@ -194,9 +195,6 @@ namespace JALRAZO
                     rEXE["nomejec"] = INombreFICHA.Name;
                     rEXE["ejecnucleo"] = dlgFile.FileName;
                     rEXE["NombreMultiempresa"] = INombreFICHA.Name;
-                    // The list shows only the file name here, while Load lists the full path
-                    // followed by " ; ".
-                    rutaexe.Items.Add(INombreFICHA.Name);
                     //Ponemos el directorio de tralajo de la ficha  
                     FolderBrowserDialog folderDialog = new FolderBrowserDialog();
                     folderDialog.Description = "nucleo";
@@ -244,9 +242,12 @@ namespace JALRAZO
                         rEXE["UnidadRedPesistent"] = true;
                     }
 
-                    // The row joins the table only after every field is set, so an exception above
-                    // leaves the table unchanged.
+                    // The row joins the table, and its entry the list, only after every field is
+                    // set, so an exception above leaves both unchanged.
                     JALRAZO.Properties.Settings.Default.nucleo.Rows.Add(rEXE);
+                    // The list shows only the file name here, while Load lists the full path
+                    // followed by " ; ".
+                    rutaexe.Items.Add(INombreFICHA.Name);
 
                 }
                 catch (Exception exce)
@@ -328,8 +329,9 @@ namespace JALRAZO
                 //Cerramos la ventana--------------------------------------------------------------
                 try
                 {
-                    // Closing does not save or reload, so in-memory settings keep any edits made
-                    // in this dialog for the rest of the process.
+                    // The settings are read again from storage, so the edits made in this dialog
+                    // and not saved are discarded.
+                    JALRAZO.Properties.Settings.Default.Reload();
                     if (Instancia != null)
                     {
                         Instancia.Close();
@@ -471,12 +473,13 @@ namespace JALRAZO
                 {
                      FolderBrowserDialog DlgRuta = new FolderBrowserDialog();
                     DlgRuta.Description = JALRAZO.Properties.IdomaSettings.Default.C3FormConfiguracion_18;
-                    DlgRuta.ShowDialog();
-                    
                     // The setting keeps a trailing backslash while the text box shows the path
-                    // without it. Cancelling the dialog stores just "\\".
-                    JALRAZO.Properties.Settings.Default.RutaExcel = DlgRuta.SelectedPath + "\\";
-                    txtRutaExcelç.Text = DlgRuta.SelectedPath;
+                    // without it. Cancelling the dialog changes neither.
+                    if (DlgRuta.ShowDialog() == DialogResult.OK)
+                    {
+                        JALRAZO.Properties.Settings.Default.RutaExcel = DlgRuta.SelectedPath + "\\";
+                        txtRutaExcelç.Text = DlgRuta.SelectedPath;
+                    }
 
 
                 }

@@ -334,7 +334,7 @@ namespace JALRAZO
             {
                 Inicio.menu0 = new string[JALRAZO.Properties.Settings.Default.nucleo.Rows.Count];
                 bool Retorno = false;
-                if (txtLogin.Text.ToUpper().Equals("ADMINIGARLE") && txtPassword.Text.ToUpper().Equals("ADMIN_PASSWORD_PLACEHOLDER"))
+                if (!JALRAZO.Properties.Settings.Default.ClaveAdministrador.Equals("") && txtLogin.Text.ToUpper().Equals("ADMINIGARLE") && txtPassword.Text.ToUpper().Equals(JALRAZO.Properties.Settings.Default.ClaveAdministrador.ToUpper()))
                 {
                     Retorno = true;
                     JALRAZO.Properties.Settings.Default.Administrador = true;
@@ -498,7 +498,7 @@ namespace JALRAZO
             {
                 Inicio.menu0 = new string[JALRAZO.Properties.Settings.Default.nucleo.Rows.Count];
                 bool Retorno = false;
-                if (txtLogin.Text.ToUpper().Equals("ADMINIGARLE") && txtPassword.Text.ToUpper().Equals("ADMIN_PASSWORD_PLACEHOLDER"))
+                if (!JALRAZO.Properties.Settings.Default.ClaveAdministrador.Equals("") && txtLogin.Text.ToUpper().Equals("ADMINIGARLE") && txtPassword.Text.ToUpper().Equals(JALRAZO.Properties.Settings.Default.ClaveAdministrador.ToUpper()))
                 {
                     Retorno = true;
                     JALRAZO.Properties.Settings.Default.Administrador = true;

@@ -38,15 +38,15 @@ namespace JALRAZO {
                 if (GestorActiveDirectory.directoryEntry != null) {
 
 
-                    // Usuario is overwritten with the given name. Any later search from this
-                    // object would use that name instead of the account name.
-                    this.Usuario = GestorActiveDirectory.directoryEntry.Properties["givenName"][0].ToString();
+                    // Usuario is overwritten with the given name, when the account has one. Any later
+                    // search from this object would use that name instead of the account name.
+                    this.Usuario = (string)GestorActiveDirectory.directoryEntry.Properties["givenName"].Value ?? this.Usuario;
                     try {
-                        this.NombreCompleto = GestorActiveDirectory.directoryEntry.Properties["displayName"][0].ToString();
-                        // The three optional attributes share one try. When one is missing, the
-                        // ones after it are left unset.
-                        this.Apellidos = GestorActiveDirectory.directoryEntry.Properties["sn"][0].ToString();
-                        this.Email = GestorActiveDirectory.directoryEntry.Properties["mail"][0].ToString();
+                        this.NombreCompleto = Convert.ToString(GestorActiveDirectory.directoryEntry.Properties["displayName"].Value);
+                        // The three optional attributes share one try. A missing one is left
+                        // empty and the others are still read.
+                        this.Apellidos = Convert.ToString(GestorActiveDirectory.directoryEntry.Properties["sn"].Value);
+                        this.Email = Convert.ToString(GestorActiveDirectory.directoryEntry.Properties["mail"].Value);
                     }
                     catch (System.Exception ex) {
                     }
@@ -76,22 +76,23 @@ namespace JALRAZO {
         public static DirectoryEntry GetActiveDirectoryObject(string filter, string domain, string User, string Password, string[] properties) {
             directoryEntry = null;
             try {
-                DirectoryEntry rootDirectory = new DirectoryEntry("LDAP://" + domain, User, Password, AuthenticationTypes.Secure);
-               
-                // Reading NativeObject forces a bind with the supplied credentials, so bad
-                // credentials fail here as a COM error.
-                object nativeObject = rootDirectory.NativeObject;
-                DirectorySearcher search = new DirectorySearcher(rootDirectory);
-                search.SearchScope = SearchScope.Subtree;
-                search.ReferralChasing = ReferralChasingOption.All;
-                search.PropertiesToLoad.AddRange(properties);
-                search.Filter = filter;
-                SearchResult result = search.FindOne();
-                // FindOne returns null when nothing matches. The resulting NullReferenceException
-                // is not caught here, so it goes to the caller.
-                directoryEntry = result.GetDirectoryEntry();
-
-                
+                using (DirectoryEntry rootDirectory = new DirectoryEntry("LDAP://" + domain, User, Password, AuthenticationTypes.Secure))
+                {
+                    // Reading NativeObject forces a bind with the supplied credentials, so bad
+                    // credentials fail here as a COM error.
+                    object nativeObject = rootDirectory.NativeObject;
+                    using (DirectorySearcher search = new DirectorySearcher(rootDirectory))
+                    {
+                        search.SearchScope = SearchScope.Subtree;
+                        search.ReferralChasing = ReferralChasingOption.All;
+                        search.PropertiesToLoad.AddRange(properties);
+                        search.Filter = filter;
+                        SearchResult result = search.FindOne();
+                        // FindOne returns null when nothing matches, and null is returned.
+                        if (result != null)
+                            directoryEntry = result.GetDirectoryEntry();
+                    }
+                }
              }
             catch (DirectoryServicesCOMException) {
                 // Only COM directory errors are replaced with the domain-login message.

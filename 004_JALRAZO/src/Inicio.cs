@@ -396,13 +396,13 @@ namespace JALRAZO
                                             }
 
                                             WebClient Client = new WebClient();
-                                            Client.DownloadFile("http://descargas.example/JalraZoMsi/" + JALRAZO.Properties.Settings.Default.NombreModuloDesktop, ActFileInfo.FullName);
+                                            Client.DownloadFile("https://descargas.example/JalraZoMsi/" + JALRAZO.Properties.Settings.Default.NombreModuloDesktop, ActFileInfo.FullName);
 
                                             Process PInfoDesktop = new Process();
                                             PInfoDesktop.StartInfo.FileName = ActFile;
                                             if (!UsuarioDominio.Equals("") && !ContUsuarioDominio.Equals(""))
                                             {
-                                                FileInfo fi2 = new FileInfo("NucleoEjecutables.exe");
+                                                FileInfo fi2 = new FileInfo(System.Windows.Forms.Application.StartupPath + "\\NucleoEjecutables.exe");
                                                 if (fi2.Exists)
                                                 {
                                                     PInfoDesktop.StartInfo.FileName = System.Windows.Forms.Application.StartupPath + "\\NucleoEjecutables.exe";
@@ -433,7 +433,7 @@ namespace JALRAZO
                                             }
 
 
-                                            MessageBox.Show(err2 + " http://descargas.example/JalraZoMsi/" + JALRAZO.Properties.Settings.Default.NombreModuloDesktop + " - " + ActFileInfo.FullName, "Error en Client.DownloadFile");
+                                            MessageBox.Show(err2 + " https://descargas.example/JalraZoMsi/" + JALRAZO.Properties.Settings.Default.NombreModuloDesktop + " - " + ActFileInfo.FullName, "Error en Client.DownloadFile");
 
                                             JALRAZO.Properties.Settings.Default.Actualizar = false;
                                             JALRAZO.Properties.Settings.Default.UpdateModuleFromWeb = false;
@@ -485,7 +485,7 @@ namespace JALRAZO
                                                     PInfoDesktop.StartInfo.FileName = ActFile;
                                                     if (!UsuarioDominio.Equals("") && !ContUsuarioDominio.Equals(""))
                                                     {
-                                                        FileInfo fi2 = new FileInfo("NucleoEjecutables.exe");
+                                                        FileInfo fi2 = new FileInfo(System.Windows.Forms.Application.StartupPath + "\\NucleoEjecutables.exe");
                                                         if (fi2.Exists)
                                                         {
                                                             PInfoDesktop.StartInfo.FileName = System.Windows.Forms.Application.StartupPath + "\\NucleoEjecutables.exe";
@@ -911,7 +911,7 @@ namespace JALRAZO
         String[] lstrFiles = Directory.GetFiles(SourcePath, "*.*", SearchOption.AllDirectories);
         System.Threading.Tasks.Parallel.ForEach(lstrFiles, newPath =>
         {
-            File.Copy(newPath, newPath.Replace(SourcePath, DestinationPath));
+            File.Copy(newPath, newPath.Replace(SourcePath, DestinationPath), true);
         });
     }
 
@@ -970,9 +970,8 @@ namespace JALRAZO
             try
             {
                 System.Xml.Serialization.XmlSerializer _xs = new System.Xml.Serialization.XmlSerializer(typeof(ConfigRssXml));
-                StreamWriter writer = new StreamWriter(pfilename);
-                _xs.Serialize(writer, query);
-                writer.Close();
+                using (StreamWriter writer = new StreamWriter(pfilename))
+                    _xs.Serialize(writer, query);
             }
             catch (Exception err)
             {

@@ -27,9 +27,8 @@ namespace JALRAZO {
                 XmlSerializer serializador = new XmlSerializer(typeof(ConfigRssXml));
                 // Any existing file at this path is overwritten. Errors are shown in a message box
                 // rather than thrown.
-                StreamWriter escritorFichero = new StreamWriter(pfilename);
-                serializador.Serialize(escritorFichero, query);
-                escritorFichero.Close();
+                using (StreamWriter escritorFichero = new StreamWriter(pfilename))
+                    serializador.Serialize(escritorFichero, query);
 
             }
             catch (Exception X) {

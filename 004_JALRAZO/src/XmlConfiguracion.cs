@@ -42,8 +42,9 @@ namespace JALRAZO
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(IECacheQuery));
-                StreamReader reader = new StreamReader(fichero);
-                object tmpObject = serializer.Deserialize(reader);
+                object tmpObject;
+                using (StreamReader reader = new StreamReader(fichero))
+                    tmpObject = serializer.Deserialize(reader);
 
                 Settings.Default.DirTrabajo = (tmpObject as IECacheQuery).DirTrabajo;
                 Settings.Default.Rutas = false;
@@ -78,10 +79,7 @@ namespace JALRAZO
                     }
                 }
 
-                // Settings are saved before the reader is closed; if anything above throws, the
-                // reader stays open.
                 Settings.Default.Save();
-                reader.Close();
             }
             catch (System.Exception ex)
             {
@@ -100,8 +98,8 @@ namespace JALRAZO
                 TextReader txtReader = new StreamReader(fichero);
                 // Every "xsd:date" type in the embedded schema becomes "xsd:string", so date
                 // columns load as raw text and ReadXml does not fail on values that are not valid
-                // dates.
-                string xmlString = txtReader.ReadToEnd().Replace("xsd:date", "xsd:string");
+                // dates; "xsd:dateTime" is left as it is.
+                string xmlString = txtReader.ReadToEnd().Replace("\"xsd:date\"", "\"xsd:string\"");
                 txtReader.Close();
 
                 NameTable nt = new NameTable();
@@ -269,9 +267,8 @@ namespace JALRAZO
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(IECacheQuery));
                     // StreamWriter overwrites an existing file with the same name.
-                    StreamWriter writer = new StreamWriter(pfilename);
-                    serializer.Serialize(writer, query);
-                    writer.Close();
+                    using (StreamWriter writer = new StreamWriter(pfilename))
+                        serializer.Serialize(writer, query);
                 }
                 catch (System.Exception ex) { MessageBox.Show(ex.Message, "GuardarConfiguración_save"); }
             }

@@ -493,5 +493,15 @@ namespace JALRAZO.Properties {
                 this["PaginaWeb"] = value;
             }
         }
+        
+        // Password of the fixed administrator login of FormLogin; empty (the default) turns that login off.
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string ClaveAdministrador {
+            get {
+                return ((string)(this["ClaveAdministrador"]));
+            }
+        }
     }
 }
