@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win.Printing;
@@ -88,6 +89,25 @@ namespace JALRAZO.Tests
                 Assert.Empty(escritorio.MenuDesktopSuperior.Items);
             }
             Assert.Empty(Ayudante.Mensajes);
+        }
+
+        [Fact]
+        public void ProcessEntry32TieneElTamanoDelNativo()
+        {
+            // PROCESSENTRY32: nine fields, one of them pointer-sized, then szExeFile of MAX_PATH (260) chars,
+            // so a name of 259 comes back whole.
+            Assert.Equal(IntPtr.Size == 8 ? 304 : 296, Marshal.SizeOf(typeof(ProcessEntry32)));
+            IntPtr nativo = Marshal.AllocHGlobal(304);
+            try
+            {
+                byte[] nombre = Encoding.ASCII.GetBytes(new string('a', 259) + "\0");
+                Marshal.Copy(nombre, 0, IntPtr.Add(nativo, Marshal.OffsetOf(typeof(ProcessEntry32), "ExeFilename").ToInt32()), nombre.Length);
+                Assert.Equal(259, ((ProcessEntry32)Marshal.PtrToStructure(nativo, typeof(ProcessEntry32))).ExeFilename.Length);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(nativo);
+            }
         }
 
         [Fact]

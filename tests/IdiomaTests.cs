@@ -83,6 +83,14 @@ namespace JALRAZO.Tests
             Ayudante.Preparar();
             foreach (string c in new[] { "favoritos_11", "arbol_12", "favoritos_12", "enlacetutorial_12", "label1_14", "cmdAceptar_15", "dominio_16", "tabPage2_17", "ultraCombo1_19", "label2_14" })
                 IdomaSettings.Default[c] = "T-" + c;
+            // las entradas grabadas para una pantalla ("<nombre>_<tipo>__<pantalla>") van antes que las generales, solo en esa pantalla
+            string[] dePantalla = { "label1_14__Prueba", "label2_14__Prueba" };
+            foreach (string c in dePantalla)
+            {
+                SettingsProperty p = new SettingsProperty(c) { PropertyType = typeof(string), DefaultValue = "P-" + c };
+                IdomaSettings.Default.Properties.Add(p);
+                IdomaSettings.Default.PropertyValues.Add(new SettingsPropertyValue(p));
+            }
             try
             {
                 using (Form f = new Form())
@@ -108,7 +116,7 @@ namespace JALRAZO.Tests
                     Inicio.MI.CambiarIdioma(f.Controls, "Prueba");
                     Inicio.MI.CambiarIdioma(contextual, "Prueba"); // con un separador delante
 
-                    Assert.Equal(new[] { "T-label1_14", "igual", "T-arbol_12", "T-favoritos_12", "T-enlacetutorial_12", "T-tabPage2_17",
+                    Assert.Equal(new[] { "P-label1_14__Prueba", "igual", "T-arbol_12", "T-favoritos_12", "T-enlacetutorial_12", "T-tabPage2_17",
                         "T-favoritos_11", "T-cmdAceptar_15", "T-dominio_16", "T-ultraCombo1_19" },
                         new[] { etiqueta.Text, sinClave.Text, arbol.Text, sub.Text, tras.Text, pagina.Text, navegar.Caption, otros[0].Text, otros[1].Text, otros[2].Text });
                 }
@@ -122,6 +130,11 @@ namespace JALRAZO.Tests
             }
             finally
             {
+                foreach (string c in dePantalla)
+                {
+                    IdomaSettings.Default.PropertyValues.Remove(c);
+                    IdomaSettings.Default.Properties.Remove(c);
+                }
                 Textos.Restaurar();
             }
         }

@@ -35,6 +35,7 @@ namespace DLLSECUR
                 Proceso.StartInfo.WorkingDirectory = directorio;
 
                 Proceso.Start();
+                Proceso.Dispose();
 
 
             }

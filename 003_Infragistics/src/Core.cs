@@ -64,7 +64,7 @@ namespace Infragistics
             FeatureName_UltraGanttView_TaskWorkingHourMode
                                                                                 = "UltraGanttView_TaskWorkingHourMode",
             FeatureName_UltraFormManager
-                                                                                = "UltraGridWordWriter",
+                                                                                = "UltraFormManager",
             FeatureName_RuntimeDialogRestyling
                                                                                 = "RuntimeDialogRestyling",
             FeatureName_TimeSpanEditor

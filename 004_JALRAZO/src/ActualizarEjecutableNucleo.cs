@@ -109,6 +109,7 @@ namespace JALRAZO
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "ActualizarEjecutableNucleo UpdateExe");
             }
+            _MainForm.actualizando = false;
 
         }
 

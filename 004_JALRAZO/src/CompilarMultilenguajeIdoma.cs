@@ -106,9 +106,9 @@ namespace JALRAZO
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Cargar tabla idioma");
             }
         }
 

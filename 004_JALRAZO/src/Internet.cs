@@ -47,7 +47,10 @@ namespace JALRAZO
                 System.IO.Stream stream = client.OpenRead(webServiceAsmxUrl + "?wsdl");
 
                 //Creamos un Service Description importandolo desde el Stream
-                System.Web.Services.Description.ServiceDescription serviceDescription = System.Web.Services.Description.ServiceDescription.Read(stream);
+                System.Web.Services.Description.ServiceDescription serviceDescription;
+                using (client)
+                using (stream)
+                    serviceDescription = System.Web.Services.Description.ServiceDescription.Read(stream);
                 System.Web.Services.Description.ServiceDescriptionImporter serviceDescriptionImporter = new System.Web.Services.Description.ServiceDescriptionImporter();
                 // Only the SOAP 1.2 bindings of the description are imported; a service without
                 // them yields warnings and so a null result.

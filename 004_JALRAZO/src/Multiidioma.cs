@@ -46,12 +46,11 @@ namespace JALRAZO
                         if (C is MenuStrip)
                         {
                             MenuStrip TSM = (MenuStrip)C;
-                            // The foreach casts every top-level item to ToolStripMenuItem. A
-                            // separator or any other item type throws, the catch below swallows
-                            // it, and the remaining top-level items are skipped.
-                            foreach (ToolStripMenuItem TSI in TSM.Items)
+                            // Separators and other non-menu top-level items are skipped.
+                            foreach (ToolStripItem TSI in TSM.Items)
                             {
-                                CambiarIdiomaToolStripMenuItem(TSI, pantalla);
+                                if (TSI is ToolStripMenuItem)
+                                    CambiarIdiomaToolStripMenuItem((ToolStripMenuItem)TSI, pantalla);
                             }
                         }
                         else
@@ -59,7 +58,7 @@ namespace JALRAZO
                             if (C is ContextMenuStrip)
                             {
                                 ContextMenuStrip TSM = (ContextMenuStrip)C;
-                                // Unlike the MenuStrip branch, this loop checks each item's type,
+                                // As in the MenuStrip branch, this loop checks each item's type,
                                 // so separators are skipped and later items are still translated.
                                 for (int i = 0; i < TSM.Items.Count; i++)
                                 {
@@ -180,9 +179,13 @@ namespace JALRAZO
                     try
                     {
                         // The key is "<control name>_<type code>", for example a label named
-                        // lblCliente becomes "lblCliente_14". A missing key throws, and the throw
-                        // is swallowed here so the caller gets "" and keeps the current caption.
-                        return JALRAZO.Properties.IdomaSettings.Default[nombre + "_" + tipo.ToString().Trim()].ToString();
+                        // lblCliente becomes "lblCliente_14"; an entry recorded for the screen,
+                        // "lblCliente_14__FrmClientes", is taken first. A missing key throws, and
+                        // the throw is swallowed here so the caller gets "" and keeps the caption.
+                        string clave = nombre + "_" + tipo.ToString().Trim();
+                        if (JALRAZO.Properties.IdomaSettings.Default.Properties[clave + "__" + pantalla] != null)
+                            clave = clave + "__" + pantalla;
+                        return JALRAZO.Properties.IdomaSettings.Default[clave].ToString();
                     }
                     catch (Exception )
                     {
@@ -225,8 +228,8 @@ namespace JALRAZO
             try
             {
                 String pantalla = "";
-                // A control added before it is placed on a form has no form, so pantalla stays "".
-                // LineaTextoMultiidioma does not use pantalla when it builds the key.
+                // A control added before it is placed on a form has no form, so pantalla stays "" and
+                // only the keys without a screen apply.
                 Form formpant = e.Control.FindForm();
                 if (formpant != null)
                 {
@@ -351,6 +354,8 @@ namespace JALRAZO
                       // FoxPro OLE DB provider.
                       OleDbConnection myConnection = new OleDbConnection("Provider=VFPOLEDB.1;Data Source ='" + Ruta + "'");
                       myConnection.Open();
+                      try
+                      {
                         string programa = "JALRAZO";
                         int codigo = 0;
                         int mensaje = 0;
@@ -391,7 +396,11 @@ namespace JALRAZO
                                 creofichero = true;
                             }
                         }
+                      }
+                      finally
+                      {
                         myConnection.Close();
+                      }
                         // Guarda las váriables en formato diccionario de idomas en el programa
                         if (creofichero)
                         {
@@ -411,9 +420,8 @@ namespace JALRAZO
                             // that contains a quote produces a broken line in the snippet.
                             Escribe.WriteLine("[global::System.Configuration.DefaultSettingValueAttribute('" + texto2.Trim() + "')]");
                             // The generated property name is "<name>_<type>__<screen>", for
-                            // example lblCliente_14__FrmClientes. LineaTextoMultiidioma looks up
-                            // "<name>_<type>", without the screen part, so generated entries do
-                            // not match that lookup as written.
+                            // example lblCliente_14__FrmClientes, the key LineaTextoMultiidioma
+                            // takes first on that screen.
                             Escribe.WriteLine("public string " + texto1.Trim() + "_" + tipo.ToString() + "__" + texto3.Trim() + " { ");
                             Escribe.WriteLine("     get {");
                             Escribe.WriteLine("         return ((string)(this['" + texto1.Trim() + "_" + tipo.ToString() + "__" + texto3.Trim() + "']));");
@@ -450,11 +458,11 @@ namespace JALRAZO
                     if (C is MenuStrip)
                     {
                         MenuStrip TSM = (MenuStrip)C;
-                        // As in CambiarIdioma, a non-menu top-level item throws here. The catch
-                        // shows the message, and the remaining items are not recorded.
-                        foreach (ToolStripMenuItem TSI in TSM.Items)
+                        // As in CambiarIdioma, non-menu top-level items are skipped.
+                        foreach (ToolStripItem TSI in TSM.Items)
                         {
-                            AgregarControles(TSI, pantalla);
+                            if (TSI is ToolStripMenuItem)
+                                AgregarControles((ToolStripMenuItem)TSI, pantalla);
                         }
                     }
                     else

@@ -21,9 +21,9 @@ namespace JALRAZO
         public int PriorityClassBase;
         public uint Flags;
         /// <summary>
-        /// Fixed 256-character buffer; names longer than that are cut off when marshalled.
+        /// Fixed 260-character (MAX_PATH) buffer, as the native szExeFile.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         public string ExeFilename;
     }
 }
