@@ -119,6 +119,11 @@ namespace JALRAZO.Tests
                 Assert.True(Browse(f).Visible);
                 Assert.Equal("Store '  7' to M.OTRO" + Intro, Enviado(() => Raton(g, "OnCellDoubleClick", "NOMBRE", 0)));
 
+                // un apóstrofo del dato no cierra el literal
+                f.RecibirMensaje(1, Mensaje("NOMBRE=Nombre", "M.NOM", "6.NOMBRE", "PEDRO", datos, Xml(Tabla("clientes", "NOMBRE", new object[] { "O'Neil" }))));
+                g.ActiveRow = g.Rows[0];
+                Assert.Equal("Store 'O'+CHR(39)+'Neil' to M.NOM" + Intro, Enviado(() => Tecla(g, Keys.Enter)));
+
                 // sin filas, Escape deja la variable vacía
                 f.RecibirMensaje(1, Mensaje("CODIGO=Código", "M.VACIO", "3.CODIGO.N", "PEDRO", datos, Xml(Tabla("clientes", "CODIGO#"))));
                 Assert.Equal("Store '' to M.VACIO" + Intro, Enviado(() => Tecla(Grid(f), Keys.Escape)));
@@ -177,6 +182,29 @@ namespace JALRAZO.Tests
                 DataSet vuelta = new DataSet();
                 vuelta.ReadXml(new StringReader(enviado.Substring(1, enviado.Length - 1 - Intro.Length)), XmlReadMode.ReadSchema);
                 Assert.Equal("Ana María", vuelta.Tables[0].Rows[0]["NOMBRE"]);
+            }
+            finally { Escritorio.Cerrar(f); }
+        }
+
+        [Fact]
+        public void ModoEdicionConCasillasIntroPasaDeCeldaYEscapeDevuelveLaTabla()
+        {
+            string datos = Ayudante.Preparar();
+            FormDesktop f = ConHijo(datos);
+            try
+            {
+                DataTable t = Tabla("t", "rec_no#,NOMBRE,ACTIVO?,CIF", new object[] { 5, "Ana", false, "B1" });
+                f.RecibirMensaje(2, Mensaje("rec_no=Reg,NOMBRE=Nombre:E,ACTIVO=Activo:K,CIF=Cif:E", "-1", "3.rec_no", "PEDRO", datos, Xml(t)));
+                UltraGrid g = Grid(f);
+                g.ActiveCell = g.Rows[0].Cells["NOMBRE"];
+                // Intro solo pasa a la celda siguiente: nada se envía y el browse sigue abierto con su menú
+                Assert.Null(Enviado(() => Tecla(g, Keys.Enter)));
+                Assert.Equal("ACTIVO", g.ActiveCell.Column.Key);
+                Assert.True(Browse(f).Visible && Browse(f).seleccionarTSMI.Available);
+
+                string enviado = Enviado(() => Tecla(g, Keys.Escape));
+                Assert.StartsWith("#<", enviado);
+                Assert.False(Browse(f).Visible);
             }
             finally { Escritorio.Cerrar(f); }
         }
@@ -250,13 +278,23 @@ namespace JALRAZO.Tests
             try
             {
                 string fichero = Xml(Tabla("f_w1", "CODIGO#,NOMBRE,ejec_nu,pop_menu,dirtrabajo", new object[] { 7, "Ana", Exe, "#V1#9#JUAN", datos + "\\" }), Path.Combine(datos, "a.xml"));
-                f.RecibirMensaje(802, "X" + fichero + D + "CODIGO=Código,NOMBRE=Nombre:B,pop_menu=Abrir:C" + D + Path.Combine(datos, "no.xml") + D + D + "CODIGO" + D + D
-                    + D + "NUCLEOFOX" + D + "ARTICULOS" + D + "1" + D + "JUAN" + D + datos + D + "3.CODIGO.N+6.NOMBRE" + D + "M.ART" + D + D + "M.OK");
+                string resto = D + "CODIGO=Código,NOMBRE=Nombre:B,pop_menu=Abrir:C" + D + Path.Combine(datos, "no.xml") + D + D + "CODIGO" + D + D
+                    + D + "NUCLEOFOX" + D + "ARTICULOS" + D + "1" + D + "JUAN" + D + datos + D + "3.CODIGO.N+6.NOMBRE" + D + "M.ART" + D + D + "M.OK";
+                f.RecibirMensaje(802, "X" + fichero + resto);
                 UltraGrid g = Grid(f);
                 Assert.Equal(1, g.Rows.Count);
                 Assert.Equal(ColumnStyle.Button, g.DisplayLayout.Bands[0].Columns["pop_menu"].Style);
                 g.ActiveRow = g.Rows[0];
                 Assert.Equal("Store '  7Ana   ' to M.ART" + Intro, Enviado(() => Tecla(g, Keys.Enter)));
+
+                // un apóstrofo del dato no cierra el literal; Escape cancela
+                fichero = Xml(Tabla("f_w1", "CODIGO#,NOMBRE,ejec_nu,pop_menu,dirtrabajo", new object[] { 7, "O'Neil", Exe, "#V1#9#JUAN", datos + "\\" }), Path.Combine(datos, "a.xml"));
+                f.RecibirMensaje(802, "X" + fichero + resto);
+                g.ActiveRow = g.Rows[0];
+                Assert.Equal("Store '  7O'+CHR(39)+'Neil' to M.ART" + Intro, Enviado(() => Tecla(g, Keys.Enter)));
+                f.RecibirMensaje(802, "X" + Xml(Tabla("f_w1", "CODIGO#,NOMBRE,ejec_nu,pop_menu,dirtrabajo", new object[] { 7, "Ana", Exe, "#V1#9#JUAN", datos + "\\" }), fichero) + resto);
+                g.ActiveRow = g.Rows[0];
+                Assert.Equal("Store '' to M.ART;store .F. to M.OK" + Intro, Enviado(() => Tecla(g, Keys.Escape)));
 
                 Raton(g, "OnCellClick", "pop_menu", 0);
                 Assert.Contains(datos + " #V1#9#JUAN\n", Escritorio.EsperarLog(datos, "#V1#9#JUAN"));

@@ -30,6 +30,7 @@ namespace JALRAZO
         public UltraGrid Browse(string MensajeRecibido)
         {
             string[] CarpetaTrabajo;
+            UltraGrid Mitabla = null;
             try
             {
                 string Camposxml = MensajeRecibido.Substring(1).ToString().Trim();
@@ -134,8 +135,8 @@ namespace JALRAZO
                             OleDbConnection Conection1 = new OleDbConnection("Provider=VFPOLEDB.1;Data Source ='" + MIRUTA.Parent.FullName + "'");
                             Conection1.Open();
                             OleDbDataAdapter CMD1 = new OleDbDataAdapter("SELECT * FROM '" + MIRUTA.Name.Replace("'", "") + "'", Conection1);
-                            CMD1.Fill(Tabla1);
-                            Conection1.Close();
+                            try { CMD1.Fill(Tabla1); }
+                            finally { Conection1.Close(); }
 
                             Ds.Tables.Add(Tabla1);
                         }
@@ -163,7 +164,6 @@ namespace JALRAZO
                     DataTable Tabla = new DataTable();
                     Ds.Tables.Add(Tabla);
                 }
-                UltraGrid Mitabla = null;
 
                 // A "GridNucleo" control already on the active child window is rebound and reused.
                 // Otherwise a new one is created, so each window holds at most one.
@@ -171,8 +171,8 @@ namespace JALRAZO
                 {
                     MIBROW = (_mainForm.ActiveMdiChild.Controls["GridNucleo"] as Brow);
                     Mitabla = (_mainForm.ActiveMdiChild.Controls["GridNucleo"].Controls["GridBrowse"] as UltraGrid);
-                    // BeginUpdate is paired with the EndUpdate after the layout load. An exception
-                    // in between goes to the outer catch, and painting is not resumed.
+                    // BeginUpdate is paired with the EndUpdate after the layout load, or with the
+                    // one in the outer catch when an exception comes in between.
                     Mitabla.BeginUpdate();
                     Mitabla.SetDataBinding(Ds, Ds.Tables[0].ToString());
                     (_mainForm.ActiveMdiChild as FormChild).NucleoLista = MIARRAY;
@@ -271,6 +271,7 @@ namespace JALRAZO
             {
                 // Any error is shown with the failing method and module, and the method then
                 // returns null instead of a grid.
+                if (Mitabla != null) Mitabla.EndUpdate();
                 _mainForm.MostrarMensaje(e.Message + "    Dll: " + e.TargetSite.Module.FullyQualifiedName, JALRAZO.Properties.IdomaSettings.Default.MensajeError1_18 + "-" + e.TargetSite.Name + "  -  " + e.TargetSite.ToString(), false, e);
                 return null;
             }
@@ -294,6 +295,11 @@ namespace JALRAZO
                 Filtro_DataTable.Columns.Add(auxColumn1);
                 Filtro_DataTable.Columns.Add(auxColumn2);
                 Filtro_DataTable.Columns.Add(auxColumn3);
+                DataColumn[] cols1 = new DataColumn[1];
+                cols1[0] = Filtro_DataTable.Columns["dc1"];
+                // Column keys must be unique in the list, because they become the primary key used
+                // by Find.
+                Filtro_DataTable.PrimaryKey = cols1;
                 string[] Campos;
                 Campos = SCamposVisibles.Split((",").ToCharArray());
                 foreach (string Campo in Campos)
@@ -312,8 +318,8 @@ namespace JALRAZO
                         }
                         Campos3 = var.Split("=".ToCharArray());
                         // An entry without "=" throws here and is skipped by the empty catch. A
-                        // repeated column name is still added as a row, and building the key below
-                        // then fails, so the whole method drops into its catch.
+                        // repeated column name is refused by the primary key and skipped the same
+                        // way, so its first entry counts.
                         DataRow dr = Filtro_DataTable.Rows.Add(new object[] { Campos3[0].Trim(), Campos3[1].Trim(), tipo });
 
                         if (UGB.Columns.Exists(Campos3[0].Trim()))
@@ -325,11 +331,6 @@ namespace JALRAZO
                     }
                     catch { }
                 }
-                DataColumn[] cols1 = new DataColumn[1];
-                cols1[0] = Filtro_DataTable.Columns["dc1"];
-                // Column keys must be unique in the list, because they become the primary key used
-                // by Find.
-                Filtro_DataTable.PrimaryKey = cols1;
 
                 foreach (UltraGridColumn columna in UGB.Columns)
                 {
@@ -537,8 +538,8 @@ namespace JALRAZO
                                         string[] MITA0 = MITESTTO.Trim().Split((".").ToCharArray());
                                         try
                                         {
-                                            // A field with no "." or a bad width shows a message,
-                                            // and its previous value is added again anyway.
+                                            // A field with no "." or a bad width shows a message
+                                            // and adds nothing.
                                             campo1 = MITA0[1];
                                             CadenaEnviarValorAux = (_mainForm.ActiveMdiChild.Controls["GridNucleo"].Controls["GridBrowse"] as UltraGrid).ActiveRow.Cells[MITA0[1]].Value.ToString();
                                             if (MITA0.Length > 2 && MITA0[2].ToString().Trim().ToUpper().Equals("N"))
@@ -557,13 +558,14 @@ namespace JALRAZO
                                         catch (Exception ex)
                                         {
                                             System.Windows.Forms.MessageBox.Show(ex.Message + "  Columna:" + campo1, "ValorGrid");
+                                            CadenaEnviarValorAux = "";
                                         }
                                         CadenaEnviarValor += CadenaEnviarValorAux;
                                     }
                                     // The joined fixed-width values are stored in the target
                                     // variable, followed by a simulated ENTER. A "'" in a value
-                                    // ends the quoted literal early.
-                                    string Xcd1 = "Store '" + CadenaEnviarValor + "' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'";
+                                    // is written as CHR(39) so it cannot end the quoted literal.
+                                    string Xcd1 = "Store '" + CadenaEnviarValor.Replace("'", "'+CHR(39)+'") + "' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'";
                                     UserControl frmVfpX = _mainForm.ActiveMdiChild.Controls["GridNucleo"] as UserControl;
                                     _mainForm.CrearPrgParaFox(Xcd1);
                                 }
@@ -646,9 +648,9 @@ namespace JALRAZO
                         {
                             if ((sender as UltraGrid).DisplayLayout.Override.CellClickAction == CellClickAction.EditAndSelectText && e.KeyChar == (char)13)
                             {
-                                // Enter moves to the next column only while one exists beyond it.
-                                // On the last two columns it does nothing.
-                                if ((sender as UltraGrid).ActiveCell != null && (sender as UltraGrid).ActiveRow.Cells.Count - 1 > (sender as UltraGrid).ActiveCell.Column.Index + 1)
+                                // Enter moves to the next column while one exists, and the browse
+                                // stays open. On the last column it does nothing.
+                                if ((sender as UltraGrid).ActiveCell != null && (sender as UltraGrid).ActiveRow.Cells.Count - 1 > (sender as UltraGrid).ActiveCell.Column.Index)
                                 {
                                     if ((sender as UltraGrid).ActiveCell.IsInEditMode && (sender as UltraGrid).ActiveCell.CanEnterEditMode)
                                     {
@@ -665,6 +667,7 @@ namespace JALRAZO
                                             (sender as UltraGrid).ActiveCell.SelectAll();
                                         }
                                     }
+                                    return;
                                 }
                                 else
                                 {
@@ -742,8 +745,8 @@ namespace JALRAZO
                             if (MostrarSeleccionarDeseleccionar)
                             {
                                 // When checkbox columns exist, a blank value is stored again after
-                                // the main send.
-                                if ((_mainForm.ActiveMdiChild as FormChild).NucleoDato != "0" && (_mainForm.ActiveMdiChild as FormChild).NucleoDato != "")
+                                // the main send, except in edit mode, whose send is the table.
+                                if ((_mainForm.ActiveMdiChild as FormChild).NucleoDato != "0" && (_mainForm.ActiveMdiChild as FormChild).NucleoDato != "" && (_mainForm.ActiveMdiChild as FormChild).NucleoDato != "-1")
                                 {
                                     string Xcd1 = "Store '' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'";
                                     _mainForm.CrearPrgParaFox(Xcd1);

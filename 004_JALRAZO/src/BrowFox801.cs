@@ -56,6 +56,10 @@ namespace JALRAZO {
                     // The master file is deleted only after a successful load. On failure it stays
                     // on disk.
                     System.IO.File.Delete(CADENA[0]);
+                    // These two values name the grid columns that ValorGrid reads when it launches
+                    // a program from a row.
+                    this.EjecutableNucleo = CADENA[5];
+                    this.MenuNucleo = CADENA[6];
 
                     if (System.IO.File.Exists(CADENA[2])) {
                         m_stFlujoEntrada = new StreamReader(CADENA[2]);
@@ -78,10 +82,6 @@ namespace JALRAZO {
                         System.IO.File.Delete(CADENA[2]);
 
                     }
-                    // These two values name the grid columns that ValorGrid reads when it launches
-                    // a program from a row.
-                    this.EjecutableNucleo = CADENA[5];
-                    this.MenuNucleo = CADENA[6];
                 }
                 catch (Exception ex) {
                     _mainForm.MostrarMensaje(ex.Message, "Error al intentar abrir una nueva ventana", false, ex);
@@ -173,6 +173,11 @@ namespace JALRAZO {
                 dt.Columns.Add(dc1);
                 dt.Columns.Add(dc2);
                 dt.Columns.Add(dc3);
+                DataColumn[] dca = new DataColumn[1];
+                dca[0] = dt.Columns["dc1"];
+                // Making the column name the primary key lets Find match grid columns. A second
+                // entry with the same name throws at Rows.Add and is skipped like a malformed one.
+                dt.PrimaryKey = dca;
                 string[] XFiltro = Cadena.Split(",".ToCharArray());
                 foreach (string ValorFiltro in XFiltro) {
                     string CADFILTRO = ValorFiltro;
@@ -198,11 +203,6 @@ namespace JALRAZO {
                     catch {
                     }
                 }
-                DataColumn[] dca = new DataColumn[1];
-                dca[0] = dt.Columns["dc1"];
-                // Making the column name the primary key lets Find match grid columns. If two
-                // entries share a name this throws, so the rest of the formatting is skipped.
-                dt.PrimaryKey = dca;
                 foreach (UltraGridColumn UGC in UGB.Columns) {
                     DataRow _tr;
 

@@ -230,6 +230,11 @@ namespace JALRAZO
                 dt.Columns.Add(new DataColumn("dc1",System.Type.GetType("System.String")));
                 dt.Columns.Add(new DataColumn("dc2",System.Type.GetType("System.String")));
                 dt.Columns.Add(new DataColumn("dc3",System.Type.GetType("System.String")));
+                DataColumn[] keyCols = new DataColumn[1];
+                keyCols[0] = dt.Columns["dc1"];
+                // The key is set before the rows are added, so a column named twice throws at
+                // Rows.Add and only its first entry counts.
+                dt.PrimaryKey = keyCols;
                 string[] array=s.Split(",".ToCharArray());
                 foreach (string nul in array)
                 {
@@ -257,11 +262,6 @@ namespace JALRAZO
                     catch
                     {}
                 }
-                DataColumn[] keyCols = new DataColumn[1];
-                keyCols[0] = dt.Columns["dc1"];
-                // The key is set only after all rows are added. A column named twice makes this
-                // line throw, so no caption, flag or hiding below is applied at all.
-                dt.PrimaryKey = keyCols;
 
                 // Grid columns not named in the filter are hidden. Only one flag applies: E
                 // editable, B disabled, C button (used by ClickCellButton), H hidden. Any other
@@ -333,7 +333,7 @@ namespace JALRAZO
 		{
             try
             {
-                // Escape (27) takes the same path as Enter (13) and also returns the active row.
+                // Enter (13) returns the active row, and Escape (27) cancels with an empty value.
                 if (e.KeyChar==13 || e.KeyChar==27)
                 {
                     // With an empty table the grid is only hidden and the handlers are detached.
@@ -354,7 +354,7 @@ namespace JALRAZO
 
                             // NucleoDato "0" or empty means there is no Fox variable to receive
                             // the row, so only Enter is sent.
-                            if (((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="0" &&  ((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="" && ugr != null && !ugr.IsFilterRow)
+                            if (((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="0" &&  ((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="" && ugr != null && !ugr.IsFilterRow && e.KeyChar==13)
                             {
                                 tempo2=(string[])((FormChild)_mainForm.ActiveMdiChild).NucleoLista[0];
                                 foreach(string x in tempo2)
@@ -382,13 +382,15 @@ namespace JALRAZO
                                     catch (Exception ex)
                                     {
                                             MessageBox.Show(ex.Message +"  Columna:"+nomcampo,"ValorGrid");
+                                            text2="";
                                     }
                                     text=text + text2;
                                 }
                                 temp2="";
                                 // The concatenated fields are stored into the Fox variable, then
-                                // Enter is sent. The two Fox commands are joined by "#DSKNET#".
-                                temp="Store '" + text + "' to " + ((FormChild)_mainForm.ActiveMdiChild).NucleoDato.ToString() + temp2 +"#DSKNET#Keyboard '{ENTER}'";
+                                // Enter is sent. The two Fox commands are joined by "#DSKNET#". A
+                                // "'" in a value is written as CHR(39) so it cannot end the literal.
+                                temp="Store '" + text.Replace("'", "'+CHR(39)+'") + "' to " + ((FormChild)_mainForm.ActiveMdiChild).NucleoDato.ToString() + temp2 +"#DSKNET#Keyboard '{ENTER}'";
                                 _mainForm.CrearPrgParaFox(temp);
                             }
                             else if (((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="0" && ((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="")

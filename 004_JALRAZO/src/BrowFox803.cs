@@ -159,6 +159,7 @@ namespace JALRAZO
                 dtCol.Columns.Add(col);
                 dtCol.Columns.Add(col2);
                 dtCol.Columns.Add(col3);
+                dtCol.PrimaryKey = new DataColumn[] { dtCol.Columns["dc1"] };
                 // Because commas separate entries, a caption cannot contain one.
                 string[] tmpCads = tmpECadenaFiltro.Split(",".ToCharArray());
                 foreach (string tmpEC in tmpCads)
@@ -177,7 +178,8 @@ namespace JALRAZO
                         string[] ztmpc = tmpCad.Split("=".ToCharArray());
                         // An entry without "=" throws on the second index and is skipped by the
                         // empty catch, so it neither takes a position nor keeps its column
-                        // visible.
+                        // visible. A column named again throws on the primary key, so only its
+                        // first entry counts.
                         DataRow drc = dtCol.Rows.Add(new object[] { ztmpc[0].Trim(), ztmpc[1].Trim(), tmpCadena });
                         if (UGB.Columns.Exists(ztmpc[0].Trim()))
                             UGB.Columns[ztmpc[0].Trim()].Header.VisiblePosition = dtCol.Rows.IndexOf(drc);
@@ -187,7 +189,6 @@ namespace JALRAZO
                     }
                 }
                 //Asociamos las columnas del dataset con las columnas del grid
-                dtCol.PrimaryKey = new DataColumn[] { dtCol.Columns["dc1"] };
                 foreach (UltraGridColumn ic in UGB.Columns)
                 {
                     DataRow dr = dtCol.Rows.Find(ic.Key);
