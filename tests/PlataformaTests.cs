@@ -103,6 +103,20 @@ namespace JALRAZO.Tests
         }
 
         [Fact]
+        public void LoginWebSigueEnLaCarpetaSiguienteSiLaPrimeraNoTieneCif()
+        {
+            string vacia = Ayudante.Preparar(), datos = Ayudante.Preparar();
+            Escritorio.Cambiar(Path.Combine(vacia, "wkemp.dbf"), "EMPRESA1 S.L.", "VACIA S.L.   ");
+            Escritorio.Cambiar(Path.Combine(vacia, "wkemp.dbf"), "B12345678", "         ");
+            Ayudante.ConfigurarNucleo(vacia);
+            new XmlConfiguracion().AgregarNuevaLinea(datos, Path.Combine(Ayudante.Raiz, "stubs", "NucleoFox", "nucleofox"), "");
+            LoginWebFentefen web = new LoginWebFentefen();
+            Assert.Equal("B12345678", web.LoginWeb());
+            Assert.Equal("EMPRESA1 S.L.", web.empresa);
+            Assert.Equal("EMPRESA1 S.L.", new LoginWebFentefen().LoginHub());
+        }
+
+        [Fact]
         public void GetModuleConfigConVersionVaciaMarcaLaActualizacion()
         {
             Ayudante.Preparar();

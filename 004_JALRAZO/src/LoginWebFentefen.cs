@@ -27,8 +27,16 @@ namespace JALRAZO
                 int Cod_emp = 1;
                 // Only the company record with Cod_emp 1 is read from each directory.
                 OleDbDataAdapter DataAdaptergt = new OleDbDataAdapter("SELECT * FROM wkemp.dbf where Cod_emp=" + Cod_emp, conn);
-                DataAdaptergt.Fill(wkemp);
-                conn.Close();               
+                // Each directory is read into an empty table, so Rows[0] is its own record.
+                wkemp.Clear();
+                try
+                {
+                    DataAdaptergt.Fill(wkemp);
+                }
+                finally
+                {
+                    conn.Close();
+                }
 
                 if (wkemp.Rows.Count > 0)
                 {
@@ -63,8 +71,15 @@ namespace JALRAZO
                     conn.Open();
                     int Cod_emp = 1;
                     OleDbDataAdapter DataAdaptergt = new OleDbDataAdapter("SELECT * FROM wkemp.dbf where Cod_emp=" + Cod_emp, conn);
-                    DataAdaptergt.Fill(wkemp);
-                    conn.Close();
+                    wkemp.Clear();
+                    try
+                    {
+                        DataAdaptergt.Fill(wkemp);
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     // Directories with no company record are skipped and leave empresa and cif
                     // unchanged.
                     if (wkemp.Rows.Count == 0) continue;
