@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using JALRAZO.Properties;
@@ -54,6 +55,13 @@ namespace JALRAZO.Tests
         public static string[] Mensajes()
         {
             lock (Ayudante.Mensajes) return Ayudante.Mensajes.ToArray();
+        }
+
+        /// <summary>Cambia en el fichero un texto por otro del mismo largo, byte a byte.</summary>
+        public static void Cambiar(string fichero, string de, string a)
+        {
+            Encoding latin1 = Encoding.GetEncoding(28591);
+            File.WriteAllText(fichero, File.ReadAllText(fichero, latin1).Replace(de, a), latin1);
         }
 
         public static void Cerrar(FormDesktop f)
@@ -143,6 +151,53 @@ namespace JALRAZO.Tests
                 Assert.Equal("Clientes,Proveedores,Facturas", Textos(raiz.Nodes[0].Nodes));
                 Assert.Equal("Ventas", Textos(f.MenuDesktopSuperior.Items));
                 Assert.Equal("Listado de facturas", Textos(Escritorio.Favoritos(f).Nodes[0].Nodes));
+            }
+            finally { Escritorio.Cerrar(f); }
+        }
+
+        [Fact]
+        public void FavoritosConElUsuarioGuardadoEnMinusculas()
+        {
+            string datos = Ayudante.Preparar();
+            FormDesktop f = Escritorio.Entrar(datos, "juan", "1234");
+            try
+            {
+                Assert.Equal("Clientes,Emitir factura", Textos(Escritorio.Favoritos(f).Nodes[0].Nodes));
+            }
+            finally { Escritorio.Cerrar(f); }
+        }
+
+        [Fact]
+        public void DosEmpresasEnCarpetasPropiasConLosMismosCodigosLanzanCadaUnaLoSuyo()
+        {
+            string otra = Ayudante.Preparar(), datos = Ayudante.Preparar();
+            Escritorio.Cambiar(Path.Combine(otra, "nucleoinit.xml"), "<empresa>EMPRESA1<", "<empresa>EMPRESA2<");
+            Escritorio.Cambiar(Path.Combine(otra, "wmenus.dbf"), "EMPRESA1", "EMPRESA2"); // favoritos 1, 2 y 4 también en EMPRESA2
+            Escritorio.Cambiar(Path.Combine(otra, "wx0_mas.dbf"), "#A1#1#", "#A1#7#");
+            Ayudante.ConfigurarNucleo(datos);
+            new XmlConfiguracion().AgregarNuevaLinea(otra, Path.Combine(Ayudante.Raiz, "stubs", "NucleoFox", "nucleofox"), "");
+            Assert.True(Ayudante.Entrar("JUAN", "1234"));
+            Settings.Default.Usuario = "JUAN";
+            FormDesktop f = new FormDesktop();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                TreeNPW arbol = Escritorio.Arbol(f);
+                Assert.Equal("EMPRESA1,EMPRESA2", Textos(arbol.TreeNucleo.Nodes));
+                Assert.Equal("Compras", Textos(arbol.TreeNucleo.Nodes["EMPRESA2"].Nodes)); // Codigo 10, como Ventas de EMPRESA1
+                Escritorio.Clic(arbol, arbol.TreeNucleo.Nodes["EMPRESA1"].Nodes[0].Nodes[0]);
+                Assert.Contains(datos + " #V1#1#JUAN\n", Escritorio.EsperarLog(datos, "#V1#1#JUAN"));
+                TreeView favoritos = Escritorio.Favoritos(f);
+                Assert.Equal("EMPRESA1,EMPRESA2", Textos(favoritos.Nodes));
+                Assert.Equal("Clientes,Emitir factura", Textos(favoritos.Nodes[1].Nodes));
+                Escritorio.Invocar(favoritos.Parent, "treeView1_NodeMouseClick", favoritos,
+                    new TreeNodeMouseClickEventArgs(favoritos.Nodes[1].Nodes[1], MouseButtons.Left, 1, 0, 0));
+                Assert.Contains(otra + " #V1#3#JUAN\n", Escritorio.EsperarLog(otra, "#V1#3#JUAN"));
+                Menu(f, "Ventas", "Agenda").PerformClick();
+                Assert.Contains(datos + " #A1#1#JUAN\n", Escritorio.EsperarLog(datos, "#A1#1#JUAN"));
+                Assert.Contains(otra + " #A1#7#JUAN\n", Escritorio.EsperarLog(otra, "#A1#7#JUAN"));
+                Assert.Empty(Escritorio.Mensajes());
             }
             finally { Escritorio.Cerrar(f); }
         }

@@ -142,7 +142,14 @@ namespace JALRAZO
                         myCommandF.Parameters.AddWithValue("@empresa", empresa);
                         myCommandF.Parameters.AddWithValue("@usuario", usuario);
                         myTableAdapterF = new OleDbDataAdapter(myCommandF);
-                        myTableAdapterF.Fill(TABLAF);
+                        try
+                        {
+                            myTableAdapterF.Fill(TABLAF);
+                        }
+                        finally
+                        {
+                            myConnection.Close();
+                        }
                         string nombremostrar = "";
                         if (drempresas["NombreMultiempresa"].ToString().Equals(""))
                         {
@@ -153,13 +160,12 @@ namespace JALRAZO
                             nombremostrar = drempresas["NombreMultiempresa"].ToString();
                         }
                         CargarTreeFavoritos(empresa, nombremostrar);
-                        myConnection.Close();
                     }
                 }
-                // Codigo becomes the key only after every company's rows are loaded. The click
-                // handler's Rows.Find depends on it, so Codigo must be unique across all shown
-                // companies, or this assignment throws and the catch reports it.
-                TABLAF.PrimaryKey = new DataColumn[] { TABLAF.Columns["Codigo"] };
+                // Menu0 and Codigo become the key only after every company's rows are loaded. The
+                // click handler's Rows.Find depends on it; each company numbers its own entries, so
+                // the same Codigo may appear under several shown companies.
+                TABLAF.PrimaryKey = new DataColumn[] { TABLAF.Columns["Menu0"], TABLAF.Columns["Codigo"] };
 
 
             }
@@ -174,13 +180,16 @@ namespace JALRAZO
             {
                 this.treeView1.BeginUpdate();
                 il.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-                // Every call appends five more images. The indices 1 and 2 used for the nodes
-                // still point at the first set.
-                il.Images.Add(new Bitmap(Properties.Resources.img_archivo_seleccionado));
-                il.Images.Add(new Bitmap(Properties.Resources.img_archivo1));
-                il.Images.Add(new Bitmap(Properties.Resources.img_carpeta_sin_hijos));
-                il.Images.Add(new Bitmap(Properties.Resources.img_archivo1));
-                il.Images.Add(new Bitmap(Properties.Resources.img_carpeta_con_hijos));
+                // The five images are added on the first call only; the indices 1 and 2 used for
+                // the nodes point at them.
+                if (il.Images.Count == 0)
+                {
+                    il.Images.Add(new Bitmap(Properties.Resources.img_archivo_seleccionado));
+                    il.Images.Add(new Bitmap(Properties.Resources.img_archivo1));
+                    il.Images.Add(new Bitmap(Properties.Resources.img_carpeta_sin_hijos));
+                    il.Images.Add(new Bitmap(Properties.Resources.img_archivo1));
+                    il.Images.Add(new Bitmap(Properties.Resources.img_carpeta_con_hijos));
+                }
                 il.ImageSize = new System.Drawing.Size(14, 13);
                 treeView1.ImageList = il;
                 string codigo;
@@ -196,10 +205,8 @@ namespace JALRAZO
 
                 foreach (DataRow drfavorito in rows)
                 {
-                    // Compares with the setting as stored, while the query used the upper-cased
-                    // value. Entries appear only when the setting's case matches the stored
-                    // Usuario.
-                    if (drfavorito["Usuario"].ToString().Trim() == Properties.Settings.Default.Usuario.ToString().Trim())
+                    // Compares with the upper-cased setting, the same value the query used.
+                    if (drfavorito["Usuario"].ToString().Trim() == Properties.Settings.Default.Usuario.ToString().Trim().ToUpper())
                     {
                         codigo = drfavorito["Codigo"].ToString().Trim();
                         descrip = drfavorito["Descrip"].ToString().Trim();
@@ -269,7 +276,11 @@ namespace JALRAZO
                     Brush brochaColorFondoSelec = new SolidBrush(Color.FromArgb(242, 244, 231));
                     e.Graphics.FillRectangle(brochaColorFondoSelec, e.Bounds);
                     e.Graphics.DrawString(e.Node.Text, fuente, brochaColorTextoSelec, e.Bounds.Left-2, e.Bounds.Top);
+                    brochaColorTextoSelec.Dispose();
+                    brochaColorFondoSelec.Dispose();
                 }
+                fuente.Dispose();
+                ff.Dispose();
             }
             catch { }
         }
@@ -291,11 +302,11 @@ namespace JALRAZO
 
                string clave = e.Node.Name;
 
-                // Acts only on leaf nodes. A node whose key equals its text is taken as a company
-                // root.
-                if (numeronodos == "0" && e.Node.Name != e.Node.Text) //comprueba que no tenga hijos y no sea el nodo principal
+                // Acts only on leaf nodes under a company root; the root's key is the entry's
+                // Menu0.
+                if (numeronodos == "0" && e.Node.Parent != null) //comprueba que no tenga hijos y no sea el nodo principal
                 {
-                    DataRow drenc = TABLAF.Rows.Find(clave);
+                    DataRow drenc = TABLAF.Rows.Find(new object[] { e.Node.Parent.Name, clave });
                     string numero_menu_encontrado;
                     string numero_linea_encon;
 
@@ -346,9 +357,7 @@ namespace JALRAZO
                                 usuario = Properties.Settings.Default.Usuario;
                             }
 
-                            lanza += usuario;
-                        
-                            if (!lanza.Equals("") && !this.LanzarSubApp(lanza, ref ElError, Arg_Menu, PR_SIS, Ruta_Programa, Mismored, empresa))
+                            if (!lanza.Equals("") && !this.LanzarSubApp(lanza + usuario, ref ElError, Arg_Menu, PR_SIS, Ruta_Programa, Mismored, empresa))
                             {
                                 _mainForm.MostrarMensaje(ElError, "¡Nucleo.NET, ha ocurrido un error!", false, null);
                             }

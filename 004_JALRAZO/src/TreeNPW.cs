@@ -63,17 +63,17 @@ namespace JALRAZO
                 string titulventana = ((ToolStripMenuItem) sender).Text;
                 string str4 = ((ToolStripMenuItem) sender).DropDownItems.Count.ToString();
                 int count = this.TABLAMENU.Rows.Count;
-                DataRow fila = this.TABLAMENU.Rows.Find(((ToolStripMenuItem) sender).Name);
+                DataRow fila = (DataRow) ((ToolStripMenuItem) sender).Tag;
                 // Only leaf items, with no drop-down, launch a module. Items with children only
                 // open their drop-down.
                 if (str4 == "0")
                 {
                     string destino = fila["Menu2"].ToString().Trim();
                     string str6 = fila["Linea"].ToString().Trim();
-                    string str7 = Settings.Default.Usuario.Trim();
                     // Parameters take the form "#Menu2#Linea#user", e.g. Menu2 "A1", Linea "5" and
-                    // user "U1" give "#A1#5#U1".
-                    parametros = "#" + destino + "#" + str6 + "#" + str7;
+                    // user "U1" give "#A1#5#U1". The user is appended per company, as in the tree
+                    // click handler.
+                    parametros = "#" + destino + "#" + str6 + "#";
                 }
                 if (!parametros.Equals(""))
                 {
@@ -103,7 +103,8 @@ namespace JALRAZO
                             {
                                 empresa = row["NombreMultiempresa"].ToString();
                             }
-                            if (!this.LanzarSubApp(parametros, ref elError, titulventana, exe, ruta, directorioEnred, empresa))
+                            string str7 = (Settings.Default.Multiempresa && !row["UsuarioMultiempresa"].ToString().Trim().Equals("")) ? row["UsuarioMultiempresa"].ToString().Trim() : Settings.Default.Usuario.Trim();
+                            if (!this.LanzarSubApp(parametros + str7, ref elError, titulventana, exe, ruta, directorioEnred, empresa))
                             {
                                 this._mainForm.MostrarMensaje(elError, "¡Nucleo.NET, ha ocurrido un error!", false, null);
                                 return;
@@ -137,13 +138,16 @@ namespace JALRAZO
             {
                 this.TreeNucleo.BeginUpdate();
                 this.il.ColorDepth = ColorDepth.Depth32Bit;
-                // Five images are added on every call, so the list grows per company. The fixed
-                // indices 0 to 4 always point at the first set.
-                this.il.Images.Add(new Bitmap(Properties.Resources.img_archivo_seleccionado));
-                this.il.Images.Add(new Bitmap(Properties.Resources.img_archivo1));
-                this.il.Images.Add(new Bitmap(Properties.Resources.img_carpeta_sin_hijos));
-                this.il.Images.Add(new Bitmap(Properties.Resources.img_archivo1));
-                this.il.Images.Add(new Bitmap(Properties.Resources.img_carpeta_con_hijos));
+                // The five images are added for the first company only; the fixed indices 0 to 4
+                // point at them.
+                if (this.il.Images.Count == 0)
+                {
+                    this.il.Images.Add(new Bitmap(Properties.Resources.img_archivo_seleccionado));
+                    this.il.Images.Add(new Bitmap(Properties.Resources.img_archivo1));
+                    this.il.Images.Add(new Bitmap(Properties.Resources.img_carpeta_sin_hijos));
+                    this.il.Images.Add(new Bitmap(Properties.Resources.img_archivo1));
+                    this.il.Images.Add(new Bitmap(Properties.Resources.img_carpeta_con_hijos));
+                }
                 this.il.ImageSize = new Size(14, 13);
                 this.TreeNucleo.ImageList = this.il;
                 // The root node is keyed by the company's Menu0 value and shows the multi-company
@@ -203,6 +207,7 @@ namespace JALRAZO
                             else
                             {
                                 node = node2.Nodes.Add(this.codigo, this.nombre, imageIndex);
+                                node.Tag = row;
                                 ((TreeNode[]) a[0])[0] = node;
                                 if (menuup)
                                 {
@@ -227,14 +232,16 @@ namespace JALRAZO
                             // previous branch.
                             parent = nodeArray8[num2 - 1L];
                             node = parent.Nodes.Add(this.codigo, this.nombre, imageIndex);
+                            node.Tag = row;
                             nodeArray8[num2] = node;
                             if (menuup)
                             {
                                 ToolStripMenuItem[] itemArray9 = (ToolStripMenuItem[]) a[1];
                                 item = itemArray9[num2 - 1L];
-                                // The item's Name is the row's Codigo, which menuup_Click uses to
-                                // look the row up again.
+                                // The item's Name is the row's Codigo and its Tag the row, which
+                                // menuup_Click reads, since Codigo alone repeats across companies.
                                 ToolStripMenuItem subItem = new ToolStripMenuItem(this.nombre, this.il.Images[imageIndex], new EventHandler(this.menuup_Click), this.codigo);
+                                subItem.Tag = row;
                                 subItem.ImageScaling = ToolStripItemImageScaling.None;
                                 subItem.BackColor = Color.FromArgb(0xdd, 0xdf, 0xd0);
                                 subItem.BackColor = Color.Red;
@@ -335,13 +342,19 @@ namespace JALRAZO
                         string strConnectionString = "Provider=VFPOLEDB.1;Data Source ='" + dataSource + "'";
                         OleDbConnection connection = new OleDbConnection(strConnectionString);
                         connection.Open();
-                        // Only wx0_mas rows with Codigo 402 for the given parameter are read. Rows
-                        // from every company build up in the same table, and only the first row is
-                        // used.
+                        // Only wx0_mas rows with Codigo 402 for the given parameter are read. The
+                        // table is emptied for each company, so its first row is this company's.
                         OleDbDataAdapter adapter = new OleDbDataAdapter("SELECT * FROM wx0_mas.dbf where Usuario=? and Codigo=402", connection);
                         adapter.SelectCommand.Parameters.AddWithValue("@Usuario", parametros);
-                        adapter.Fill(dataTable);
-                        connection.Close();
+                        dataTable.Clear();
+                        try
+                        {
+                            adapter.Fill(dataTable);
+                        }
+                        finally
+                        {
+                            connection.Close();
+                        }
                         string str5 = "";
                         if (dataTable.Rows.Count > 0)
                         {
@@ -381,6 +394,7 @@ namespace JALRAZO
                 bool flag2 = true;
                 foreach (DataRow row in Settings.Default.nucleo.Rows)
                 {
+                    OleDbConnection connection = null;
                     try
                     {
                         if ((bool) row["mostrar"])
@@ -393,7 +407,7 @@ namespace JALRAZO
                             }
                             string dataSource = str + @"\";
                             string strConnectionString = "Provider=VFPOLEDB.1;Data Source ='" + dataSource + "'";
-                            OleDbConnection connection = new OleDbConnection(strConnectionString);
+                            connection = new OleDbConnection(strConnectionString);
                             connection.Open();
                             if ((bool) row["mostrar"])
                             {
@@ -404,7 +418,8 @@ namespace JALRAZO
                                 // MAX is taken over the whole WMENU table, not just this company.
                                 // The arrays are therefore sized for the deepest level in the
                                 // table. An empty table gives a null MAX, its parse throws, and
-                                // the inner catch skips this company.
+                                // the inner catch skips this company; the finally closes its
+                                // connection.
                                 adapter = new OleDbDataAdapter("Select MAX(nivel) From WMENU ", connection);
                                 DataTable table = new DataTable();
                                 adapter.Fill(table);
@@ -419,17 +434,23 @@ namespace JALRAZO
                                 }
                                 flag2 = false;
                             }
-                            connection.Close();
                         }
                     }
                     catch
                     {
                     }
+                    finally
+                    {
+                        if (connection != null)
+                        {
+                            connection.Close();
+                        }
+                    }
                 }
-                // Set only after every company has loaded, so Rows.Find on Codigo works in both
-                // click handlers. If two loaded companies share a Codigo, this throws and the
-                // method returns false.
-                this.TABLAMENU.PrimaryKey = new DataColumn[] { this.TABLAMENU.Columns["Codigo"] };
+                // Set only after every company has loaded. Each company numbers its own entries,
+                // so the key is Menu0 with Codigo; the click handlers take the row from the node's
+                // or item's Tag.
+                this.TABLAMENU.PrimaryKey = new DataColumn[] { this.TABLAMENU.Columns["Menu0"], this.TABLAMENU.Columns["Codigo"] };
             }
             catch (Exception exception)
             {
@@ -503,7 +524,12 @@ namespace JALRAZO
                     Brush brush2 = new SolidBrush(Color.FromArgb(0xf2, 0xf4, 0xe7));
                     e.Graphics.FillRectangle(brush2, e.Bounds);
                     e.Graphics.DrawString(e.Node.Text.Trim(), font2, brush, (float) e.Bounds.Left, (float) e.Bounds.Top);
+                    brush.Dispose();
+                    brush2.Dispose();
                 }
+                font.Dispose();
+                font2.Dispose();
+                family.Dispose();
             }
             catch
             {
@@ -524,11 +550,11 @@ namespace JALRAZO
                 string titulventana = e.Node.Text;
                 string str3 = e.Node.Nodes.Count.ToString();
                 int count = this.TABLAMENU.Rows.Count;
-                // Only leaf nodes launch. A node's Name is its Codigo, which is the TABLAMENU
-                // primary key.
+                // Only leaf nodes launch. A node's Name is its Codigo and its Tag its TABLAMENU
+                // row.
                 if (str3 == "0")
                 {
-                    DataRow row = this.TABLAMENU.Rows.Find(e.Node.Name);
+                    DataRow row = (DataRow) e.Node.Tag;
                     string destino = row["Menu2"].ToString().Trim();
                     string str6 = row["Linea"].ToString().Trim();
                     // The user is appended per matching company. With Multiempresa on and a
@@ -558,8 +584,7 @@ namespace JALRAZO
                                 {
                                     str7 = Settings.Default.Usuario;
                                 }
-                                parametros = parametros + str7;
-                                if (!this.LanzarSubApp(parametros, ref elError, titulventana, exe, ruta, directorioEnred, empresa))
+                                if (!this.LanzarSubApp(parametros + str7, ref elError, titulventana, exe, ruta, directorioEnred, empresa))
                                 {
                                     this._mainForm.MostrarMensaje(elError, "¡Nucleo.NET, ha ocurrido un error!", false, null);
                                     return;
