@@ -166,7 +166,13 @@ namespace JALRAZO
                     
                 };
                 bw.RunWorkerCompleted += (sender, e) =>{
-                    // This runs whether DoWork finished, failed or found no connection.
+                    // This runs whether DoWork finished, failed or found no connection. A failed
+                    // run shows its error and keeps the flag, so the size check runs again.
+                    if (e.Error != null)
+                    {
+                        MessageBox.Show(e.Error.Message);
+                        return;
+                    }
                     Properties.Settings.Default.ControlTamañoFicheros = false;
                 };
                 bw.RunWorkerAsync();
