@@ -23,7 +23,9 @@ namespace JALRAZO.Tests
             Directory.CreateDirectory(carpetaServidor);
             servidor = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FentefenPlatform.exe") + "\"")
             { WorkingDirectory = carpetaServidor, UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.True(Ayudante.Esperar(() => ResponderGet("http://localhost:8733/"), 15000), "el servidor no contesta en el puerto 8733");
+            bool contesta = Ayudante.Esperar(() => ResponderGet("http://localhost:8733/"), 15000);
+            if (!contesta || servidor.HasExited) Dispose(); // xunit no llama a Dispose si el constructor falla
+            Assert.True(contesta, "el servidor no contesta en el puerto 8733");
             Assert.False(servidor.HasExited, "el puerto 8733 está ocupado por otro proceso");
         }
 
@@ -103,20 +105,6 @@ namespace JALRAZO.Tests
         }
 
         [Fact]
-        public void LoginWebSigueEnLaCarpetaSiguienteSiLaPrimeraNoTieneCif()
-        {
-            string vacia = Ayudante.Preparar(), datos = Ayudante.Preparar();
-            Escritorio.Cambiar(Path.Combine(vacia, "wkemp.dbf"), "EMPRESA1 S.L.", "VACIA S.L.   ");
-            Escritorio.Cambiar(Path.Combine(vacia, "wkemp.dbf"), "B12345678", "         ");
-            Ayudante.ConfigurarNucleo(vacia);
-            new XmlConfiguracion().AgregarNuevaLinea(datos, Path.Combine(Ayudante.Raiz, "stubs", "NucleoFox", "nucleofox"), "");
-            LoginWebFentefen web = new LoginWebFentefen();
-            Assert.Equal("B12345678", web.LoginWeb());
-            Assert.Equal("EMPRESA1 S.L.", web.empresa);
-            Assert.Equal("EMPRESA1 S.L.", new LoginWebFentefen().LoginHub());
-        }
-
-        [Fact]
         public void GetModuleConfigConVersionVaciaMarcaLaActualizacion()
         {
             Ayudante.Preparar();
@@ -151,6 +139,24 @@ namespace JALRAZO.Tests
             Assert.Empty(Filas("device"));
             Assert.False(Settings.Default.Actualizar);
             Assert.Empty(Ayudante.Mensajes);
+        }
+    }
+
+    // The company tax id read from the data folders; no server needed.
+    public class LoginWebTests
+    {
+        [Fact]
+        public void LoginWebSigueEnLaCarpetaSiguienteSiLaPrimeraNoTieneCif()
+        {
+            string vacia = Ayudante.Preparar(), datos = Ayudante.Preparar();
+            Escritorio.Cambiar(Path.Combine(vacia, "wkemp.dbf"), "EMPRESA1 S.L.", "VACIA S.L.   ");
+            Escritorio.Cambiar(Path.Combine(vacia, "wkemp.dbf"), "B12345678", "         ");
+            Ayudante.ConfigurarNucleo(vacia);
+            new XmlConfiguracion().AgregarNuevaLinea(datos, Path.Combine(Ayudante.Raiz, "stubs", "NucleoFox", "nucleofox"), "");
+            LoginWebFentefen web = new LoginWebFentefen();
+            Assert.Equal("B12345678", web.LoginWeb());
+            Assert.Equal("EMPRESA1 S.L.", web.empresa);
+            Assert.Equal("EMPRESA1 S.L.", new LoginWebFentefen().LoginHub());
         }
     }
 }
