@@ -12,17 +12,18 @@ using Xunit;
 
 namespace JALRAZO.Tests
 {
-    // Job 7: the web platform, against the stand-in server (stubs/FentefenPlatform) started in a private folder.
-    public class PlataformaTests : IDisposable
+    // The stand-in server (stubs/FentefenPlatform) in a private folder, one for the whole class: a server stopped and
+    // started again between tests could leave the next test a kept-alive connection to the stopped one.
+    public class ServidorPlataforma : IDisposable
     {
-        readonly string carpetaServidor = Path.Combine(Path.GetTempPath(), "jalrazo-pruebas", "servidor-" + Guid.NewGuid().ToString("N"));
+        public readonly string Carpeta = Path.Combine(Path.GetTempPath(), "jalrazo-pruebas", "servidor-" + Guid.NewGuid().ToString("N"));
         readonly Process servidor;
 
-        public PlataformaTests()
+        public ServidorPlataforma()
         {
-            Directory.CreateDirectory(carpetaServidor);
+            Directory.CreateDirectory(Carpeta);
             servidor = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FentefenPlatform.exe") + "\"")
-            { WorkingDirectory = carpetaServidor, UseShellExecute = false, RedirectStandardOutput = true });
+            { WorkingDirectory = Carpeta, UseShellExecute = false, RedirectStandardOutput = true });
             bool contesta = Ayudante.Esperar(() => ResponderGet("http://localhost:8733/"), 15000);
             if (!contesta || servidor.HasExited) Dispose(); // xunit no llama a Dispose si el constructor falla
             Assert.True(contesta, "el servidor no contesta en el puerto 8733");
@@ -43,6 +44,18 @@ namespace JALRAZO.Tests
                 using (r.GetResponse()) return true;
             }
             catch (Exception) { return false; }
+        }
+    }
+
+    // Job 7: the web platform, against the stand-in server, whose data each test starts empty.
+    public class PlataformaTests : IClassFixture<ServidorPlataforma>
+    {
+        readonly string carpetaServidor;
+
+        public PlataformaTests(ServidorPlataforma servidor)
+        {
+            carpetaServidor = servidor.Carpeta;
+            File.Delete(Path.Combine(carpetaServidor, "fentefen.xml"));
         }
 
         XElement[] Filas(string nombre)
@@ -73,7 +86,8 @@ namespace JALRAZO.Tests
             {
                 using (FileStream f = new FileStream(grande, FileMode.CreateNew)) f.SetLength(1932735284);
                 new MobillingClient().RegistrarContenedor("JUAN", true, false);
-                Assert.True(Ayudante.Esperar(() => Filas("device").Length > 0 && Filas("transaction").Length > 0 && !Settings.Default.ControlTamañoFicheros));
+                Assert.True(Ayudante.Esperar(() => Filas("device").Length > 0 && Filas("transaction").Length > 0 && !Settings.Default.ControlTamañoFicheros),
+                    Filas("device").Length + " equipos, " + Filas("transaction").Length + " avisos; mensajes: " + string.Join(" / ", Ayudante.Mensajes));
             }
             finally
             {
