@@ -15,5 +15,5 @@ if [ ! -f "$temp/NucleoPWDesktopConfig.xml" ]; then
 <ds><f_w><RUTA>$raiz/stubs/datos</RUTA><EJECUTABLE>$raiz/stubs/NucleoFox/nucleofox</EJECUTABLE><EMPRESA>EMPRESA1</EMPRESA></f_w></ds>
 FIN
 fi
-cd "$raiz/004_JALRAZO/bin/Debug/net48"
+cd "$raiz/JALRAZO/bin/Debug/net48"
 MONO_IOMAP=all TEMP="$temp" WINDIR="$temp" USERPROFILE="$temp" USERNAME="${USERNAME:-$(id -un)}" mono JALRAZO.exe "$@"
