@@ -40,7 +40,7 @@ internal class AssemblyRef
 
 	#region CONFIGURATION NON-SPECIFIC
 
-    internal const string AssemblyPrefix = "Pelvalio";
+    internal const string AssemblyPrefix = "Infragistics";
 
 	internal const string AssemblyName = AssemblyPrefix + ".Documents.Core.v11.2";
 
