@@ -12,7 +12,7 @@ namespace DLLSECUR
    public class ProcessLauncher
     {
 
-         public string LanzarEjecutable( String hash, Process ProcesoActual,String Dominio, String ejecutable, String directorio)
+         public string LanzarEjecutable( String claveCifrada, Process ProcesoActual,String Dominio, String ejecutable, String directorio)
         {
 
            string Message="";
@@ -25,7 +25,7 @@ namespace DLLSECUR
                 Proceso.StartInfo.UseShellExecute = false; 
                 Proceso.StartInfo.UserName = "svcuser";
 
-                string clave = Decrypt(hash,true);
+                string clave = Decrypt(claveCifrada,true);
                 SecureString password = new SecureString();
                 foreach (var c in clave)
                     password.AppendChar(c);
