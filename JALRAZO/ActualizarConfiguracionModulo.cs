@@ -5,8 +5,8 @@ using System.Runtime.InteropServices;
 namespace JALRAZO
 {
     /// <summary>
-    /// Migrates the columns of the nucleo settings table and fills each row's language and secure
-    /// folder from nucleoinit. Nothing here calls Save, so changes stay in memory.
+    /// Migrates the columns of the nucleo settings table, and sets the language and fills each row's
+    /// secure folder from nucleoinit. Nothing here calls Save, so changes stay in memory.
     /// </summary>
     class ActualizarConfiguracionModulo
     {
@@ -23,7 +23,7 @@ namespace JALRAZO
                 // the separately checked columns below are not added in that run.
                 if (!Properties.Settings.Default.nucleo.Columns.Contains("DirTrabajo"))
                 {
-                    System.Data.DataColumn _column = new System.Data.DataColumn("DirTrabajo", System.Type.GetType("System.String"));
+                    System.Data.DataColumn _dirTrabajo = new System.Data.DataColumn("DirTrabajo", System.Type.GetType("System.String"));
 
                     System.Data.DataColumn _unidadRed = new System.Data.DataColumn("UnidadRed", System.Type.GetType("System.String"));
 
@@ -45,11 +45,11 @@ namespace JALRAZO
                     System.Data.DataColumn _MostrarInforme = new System.Data.DataColumn("MostrarInforme", System.Type.GetType("System.Boolean"));
                     _MostrarInforme.DefaultValue = false;
 
-                    System.Data.DataColumn _logo_app = new System.Data.DataColumn("LanzarEjecutable", System.Type.GetType("System.String"));
+                    System.Data.DataColumn _lanzarEjecutable = new System.Data.DataColumn("LanzarEjecutable", System.Type.GetType("System.String"));
 
                     System.Data.DataColumn _nombre = new System.Data.DataColumn("NombreMultiempresa", System.Type.GetType("System.String"));
 
-                    Properties.Settings.Default.nucleo.Columns.Add(_column);
+                    Properties.Settings.Default.nucleo.Columns.Add(_dirTrabajo);
                     Properties.Settings.Default.nucleo.Columns.Add(_unidadRed);
                     Properties.Settings.Default.nucleo.Columns.Add(_unidadRedPersistente);
                     Properties.Settings.Default.nucleo.Columns.Add(_DirectorioEnRed);
@@ -58,21 +58,21 @@ namespace JALRAZO
                     Properties.Settings.Default.nucleo.Columns.Add(_rutadirtrabajo);
                     Properties.Settings.Default.nucleo.Columns.Add(_MantenerConexionVivaUnidadRed);
                     Properties.Settings.Default.nucleo.Columns.Add(_MostrarInforme);
-                    Properties.Settings.Default.nucleo.Columns.Add(_logo_app);
+                    Properties.Settings.Default.nucleo.Columns.Add(_lanzarEjecutable);
                     Properties.Settings.Default.nucleo.Columns.Add(_nombre);
 
                     // Existing rows inherit the old single-folder settings. DirTrabajo gets a
                     // trailing backslash, e.g. "C:\Datos" becomes "C:\Datos\".
-                    foreach (var item in Properties.Settings.Default.nucleo.Rows)
+                    foreach (System.Data.DataRow item in Properties.Settings.Default.nucleo.Rows)
                     {
-                        ((System.Data.DataRow)item)["DirTrabajo"] = Properties.Settings.Default.DirTrabajo + "\\";
-                        ((System.Data.DataRow)item)["UnidadRed"] = Properties.Settings.Default.UnidadRed;
-                        ((System.Data.DataRow)item)["UnidadRedPesistent"] = Properties.Settings.Default.UnidadRedPesistent;
-                        ((System.Data.DataRow)item)["DirectorioEnRed"] = Properties.Settings.Default.DirectorioEnRed;
-                        ((System.Data.DataRow)item)["UsuarioRed"] = Properties.Settings.Default.UsuarioRed;
-                        ((System.Data.DataRow)item)["ContraseñaRed"] = Properties.Settings.Default.ContraseñaRed;
-                        ((System.Data.DataRow)item)["rutadirtrabajo"] = Properties.Settings.Default.rutadirtrabajo;
-                        ((System.Data.DataRow)item)["MantenerUnidadRed"] = Properties.Settings.Default.MantenerUnidadRed;
+                        item["DirTrabajo"] = Properties.Settings.Default.DirTrabajo + "\\";
+                        item["UnidadRed"] = Properties.Settings.Default.UnidadRed;
+                        item["UnidadRedPesistent"] = Properties.Settings.Default.UnidadRedPesistent;
+                        item["DirectorioEnRed"] = Properties.Settings.Default.DirectorioEnRed;
+                        item["UsuarioRed"] = Properties.Settings.Default.UsuarioRed;
+                        item["ContraseñaRed"] = Properties.Settings.Default.ContraseñaRed;
+                        item["rutadirtrabajo"] = Properties.Settings.Default.rutadirtrabajo;
+                        item["MantenerUnidadRed"] = Properties.Settings.Default.MantenerUnidadRed;
 
                     }
                 }

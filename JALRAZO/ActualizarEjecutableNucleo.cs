@@ -277,7 +277,7 @@ namespace JALRAZO
 
 
                             DirectoryInfo tempdir = new DirectoryInfo(Path.GetTempPath());
-                            if ((Boolean)tempdir.Parent.Exists && File.Exists(actualizacion[0].FullName + "\\" + global::JALRAZO.Properties.Settings.Default.NombreModuloDesktop))
+                            if (tempdir.Parent.Exists && File.Exists(actualizacion[0].FullName + "\\" + global::JALRAZO.Properties.Settings.Default.NombreModuloDesktop))
                             {
                                 FileInfo modacteve = new FileInfo(actualizacion[0].FullName + "\\" + global::JALRAZO.Properties.Settings.Default.NombreModuloDesktop);
                                 FileInfo modacttemp = new FileInfo(tempdir.FullName + "\\" + global::JALRAZO.Properties.Settings.Default.NombreModuloDesktop);

@@ -37,7 +37,7 @@ namespace JALRAZO
         static public string[] menu0;
 
 
-        static public System.Threading.Mutex m = null;
+        static public System.Threading.Mutex MutexInstanciaUnica = null;
 
         static public nucleoinit.nucleoinitClass NUCLEO;
 
@@ -166,9 +166,9 @@ namespace JALRAZO
 
                             if (!JALRAZO.Properties.Settings.Default.AbrirVariosModulos)
                             {
-                                 m = new System.Threading.Mutex(true, "JALRAZO.exe", out bool lo);
+                                 MutexInstanciaUnica = new System.Threading.Mutex(true, "JALRAZO.exe", out bool creadoNuevo);
 
-                                if (!lo)
+                                if (!creadoNuevo)
                                 {
                                     MessageBox.Show(JALRAZO.Properties.IdomaSettings.Default.M2Inicio_18,
                                 JALRAZO.Properties.IdomaSettings.Default.C2Inicio_18,
@@ -267,16 +267,14 @@ namespace JALRAZO
                                     {
                                         DirectoryInfo DirNucleo = new DirectoryInfo(item["DirTrabajo"].ToString());
 
-                                        bool DirectorioEnRed = (bool)item["DirectorioEnRed"];
-
                                         if ((bool)item["DirectorioSeguridad"] && JALRAZO.Properties.Settings.Default.DirectorioDeSeguridad && !item["rutadirtrabajo"].ToString().Equals(""))
                                         {
                                             //llamada a funcion individual de nucleo del directorio 
                                             DirNucleo = new DirectoryInfo(item["rutadirtrabajo"].ToString() + "\\");
                                         }
 
-                                        string UsuarioAux2 = NUCLEO.autentificardesktopusuariosincontraseña(DirNucleo.FullName, usuarioObjetoCom.Trim().ToUpper()).ToString();
-                                        if (UsuarioAux2.Trim().Equals(""))
+                                        string RespuestaAutenticacion = NUCLEO.autentificardesktopusuariosincontraseña(DirNucleo.FullName, usuarioObjetoCom.Trim().ToUpper()).ToString();
+                                        if (RespuestaAutenticacion.Trim().Equals(""))
                                         {
                                             user = usuarioObjetoCom.Trim().ToUpper().ToString();
                                             JALRAZO.Properties.Settings.Default.Usuario = usuarioObjetoCom.Trim().ToUpper().ToString();
@@ -348,8 +346,8 @@ namespace JALRAZO
 
                         if (SePermiteCrearDirectoriosEnDominio)
                         {
-                            string[] Carpet = { "#DESKTOP#" };
-                            string[] valores = ArgumentosSecurity.Split(Carpet, 3, System.StringSplitOptions.None);
+                            string[] Separador = { "#DESKTOP#" };
+                            string[] valores = ArgumentosSecurity.Split(Separador, 3, System.StringSplitOptions.None);
                             if (valores.Length > 0)
                             {
                                 PermiteDominioPerfil = valores[0].ToString().Trim();
@@ -460,7 +458,6 @@ namespace JALRAZO
 
                                             DirectoryInfo DirNucleo = new DirectoryInfo(item["DirTrabajo"].ToString());
 
-                                            bool DirectorioEnRedLocal = (bool)item["DirectorioEnRed"];
                                             if ((bool)item["DirectorioSeguridad"] && JALRAZO.Properties.Settings.Default.DirectorioDeSeguridad && !item["rutadirtrabajo"].ToString().Equals(""))
                                             {
                                                 //llamada a funcion individual de nucleo del directorio 

@@ -136,10 +136,9 @@ namespace JALRAZO
                     }
                     DT.PrimaryKey = new DataColumn[] { DT.Columns["DRIVE"] };
                 }
-                // Despite the names, "maximo" is 'A' (65) and "minimo" is 'Z' (90). The loop runs
-                // i from 90 down to 66, so 'A' itself is never offered.
-                int indicemaximo = Convert.ToInt16('A');
-                int indiceminimo = Convert.ToInt16('Z');
+                // The loop runs i from 'Z' (90) down to 66, so 'A' itself is never offered.
+                int indiceminimo = Convert.ToInt16('A');
+                int indicemaximo = Convert.ToInt16('Z');
                 //Comprobamos primero P:, luego N:, luego S: y sino ninguna de estas tres cogemos la libre 
                 DataRow drBP = DT.Rows.Find(@"P:\");
                 DataRow drBN = DT.Rows.Find(@"N:\");
@@ -172,7 +171,7 @@ namespace JALRAZO
                 }
                 else
                 {
-                    for (int i = indiceminimo; i > indicemaximo; i--)
+                    for (int i = indicemaximo; i > indiceminimo; i--)
                     {
                         char pletra = (char)i;
 
