@@ -42,8 +42,7 @@ namespace JALRAZO
 
             System.Data.DataSet ds = new System.Data.DataSet();
             NameTable nt = new NameTable();
-            // Reset up front so the Select calls below work on an empty table when no directory
-            // supplies texts.
+            // Reset up front, so an earlier table is not kept when no directory supplies texts.
             TablaIdiomas = new System.Data.DataTable();
 
             try
@@ -88,7 +87,7 @@ namespace JALRAZO
                                 ds.Dispose();
 
                                 GuardarConfiguracionIdiomaBrowse();
-                                // Sorted by Tipo: rows above 29 go to filter captions, rows below
+                                // Split by Tipo: rows above 29 go to filter captions, rows below
                                 // 29 to control captions. A row whose Tipo is exactly 29 matches
                                 // neither Select and is never stored.
                                 GuardarConfiguracionIdiomaControles();
@@ -116,14 +115,14 @@ namespace JALRAZO
         {
             try
             {
-                System.Data.DataRow[] row = TablaIdiomas.Select("Tipo>29");
-                foreach (System.Data.DataRow Tipo in row)
+                System.Data.DataRow[] filas = TablaIdiomas.Select("Tipo>29");
+                foreach (System.Data.DataRow fila in filas)
                 {
                     try
                     {
                         // Filter captions are keyed by Texto1 alone. Unknown names are skipped
                         // without stopping the rest.
-                        TextoFiltrosSettings.Default[Tipo["Texto1"].ToString().Trim()] = Tipo["Texto2"].ToString().Trim();
+                        TextoFiltrosSettings.Default[fila["Texto1"].ToString().Trim()] = fila["Texto2"].ToString().Trim();
                     }
                     catch { }
                 }
@@ -138,15 +137,15 @@ namespace JALRAZO
         {
             try
             {
-                System.Data.DataRow[] row = TablaIdiomas.Select("Tipo<29");
-                foreach (System.Data.DataRow Tipo in row)
+                System.Data.DataRow[] filas = TablaIdiomas.Select("Tipo<29");
+                foreach (System.Data.DataRow fila in filas)
                 {
                     try
                     {
                         // The setting name is Texto1 followed by "_" and Tipo, so Texto1 "Aceptar"
                         // with Tipo 3 is written to "Aceptar_3". Names with no matching setting
                         // throw and are skipped one by one.
-                        IdomaSettings.Default[Tipo["Texto1"].ToString().Trim() + "_" + Tipo["Tipo"].ToString().Trim()] = Tipo["Texto2"].ToString().Trim();
+                        IdomaSettings.Default[fila["Texto1"].ToString().Trim() + "_" + fila["Tipo"].ToString().Trim()] = fila["Texto2"].ToString().Trim();
                     }
                     catch { }
                 }

@@ -37,8 +37,7 @@ namespace JALRAZO
                         string devuelto = LineaTextoMultiidioma(C.Name, 11, pantalla);
                         if (!devuelto.Equals(""))
                         {
-                            MT.WindowsUI.NavigationPane.NavigateBarButton navigateBarButton = (MT.WindowsUI.NavigationPane.NavigateBarButton)C;
-                            navigateBarButton.Caption = devuelto;
+                            ((MT.WindowsUI.NavigationPane.NavigateBarButton)C).Caption = devuelto;
                         }
                     }
                     else
@@ -292,7 +291,7 @@ namespace JALRAZO
                 // records their items itself, so those containers are not written as rows of their
                 // own.
                 int tipo = DameTipoControl(c, texto3);
-                String texto = DateTextoControl(c);
+                String texto = DameTextoControl(c);
                 if (!tipo.Equals(0))
                 {
                     AgregarControles(tipo, c.Name.ToString().Trim(), texto, texto3);
@@ -530,7 +529,7 @@ namespace JALRAZO
         }
 
         // Funcion para obtener el texto de un control
-        public string DateTextoControl(Control C)
+        public string DameTextoControl(Control C)
         {
             // Containers return "" because their items are read one by one. This text becomes
             // Texto2 and the snippet's default value.
@@ -540,8 +539,7 @@ namespace JALRAZO
 
                 if (C is MT.WindowsUI.NavigationPane.NavigateBarButton)
                 {
-                    MT.WindowsUI.NavigationPane.NavigateBarButton navigateBarButton = (MT.WindowsUI.NavigationPane.NavigateBarButton)C;
-                    devuelto = navigateBarButton.Caption;
+                    devuelto = ((MT.WindowsUI.NavigationPane.NavigateBarButton)C).Caption;
                 }
                 else
 
