@@ -14,7 +14,7 @@ namespace JALRAZO
     public class BrowFox
     {        
         public FormDesktop _mainForm;
-        private string camp3 = "";
+        private string VariableDestino = "";
         public string Programa = "";  // Nombre Programa
         public string Proceso = "";   // Nombre Proceso
         public string Idioma = "";    // Idioma Formulario
@@ -29,7 +29,7 @@ namespace JALRAZO
         #endregion        
         public UltraGrid Browse(string MensajeRecibido)
         {
-            string[] CarpetaTrabajo;
+            string[] EntradasColumnas;
             UltraGrid Mitabla = null;
             try
             {
@@ -48,18 +48,18 @@ namespace JALRAZO
                 // The target variable drives the rest of the class: "-1" opens the grid for
                 // editing and sends the whole table back, "0" or empty sends nothing back, and any
                 // other value names the variable that gets the chosen row's values.
-                camp3 = DatosTrabajo[1];
-                string NucleoCamposVisibles = DatosTrabajo[2].ToString();
-                string[] lista1 = NucleoCamposVisibles.Split("+".ToCharArray());
+                VariableDestino = DatosTrabajo[1];
+                string CadenaCamposDevolver = DatosTrabajo[2].ToString();
+                string[] ListaCamposDevolver = CadenaCamposDevolver.Split("+".ToCharArray());
 
                 ArrayList MIARRAY = new ArrayList();
 
                 // NucleoLista holds a single string[] entry, one item per return field. ValorGrid
                 // reads only that first entry.
-                MIARRAY.Add(new string[lista1.Length]);
+                MIARRAY.Add(new string[ListaCamposDevolver.Length]);
 
                 int pos = 0;
-                foreach (string s in lista1)
+                foreach (string s in ListaCamposDevolver)
                 {
                     ((string[])MIARRAY[0])[pos] = s.Trim();
                     pos++;
@@ -112,9 +112,9 @@ namespace JALRAZO
 
                         if (Camposxml.Trim().ToUpper().EndsWith(".XML"))
                         {
-                            StreamReader timingreade = new StreamReader(Camposxml);
-                            string sMessage = timingreade.ReadToEnd().Replace("xsd:date", "xsd:string");
-                            timingreade.Close();
+                            StreamReader lector = new StreamReader(Camposxml);
+                            string sMessage = lector.ReadToEnd().Replace("xsd:date", "xsd:string");
+                            lector.Close();
 
                             XmlDataDocument xmldata = new XmlDataDocument();
                             xmldata.XmlResolver = null;
@@ -152,10 +152,10 @@ namespace JALRAZO
                 }
 
                 #region cargarcolumnas
-                CarpetaTrabajo = DatosTrabajo[0].Split(",".ToCharArray());
+                EntradasColumnas = DatosTrabajo[0].Split(",".ToCharArray());
                 // Lista is only sized here, so every entry stays null and the mask loop below
                 // never sets a MaskInput.
-                string[] Lista = new string[CarpetaTrabajo.Length];
+                string[] Lista = new string[EntradasColumnas.Length];
 
                 // An empty table is added when nothing loaded, so Tables[0] below always exists
                 // and the grid still opens.
@@ -176,7 +176,7 @@ namespace JALRAZO
                     Mitabla.BeginUpdate();
                     Mitabla.SetDataBinding(Ds, Ds.Tables[0].ToString());
                     (_mainForm.ActiveMdiChild as FormChild).NucleoLista = MIARRAY;
-                    (_mainForm.ActiveMdiChild as FormChild).NucleoDato = camp3;
+                    (_mainForm.ActiveMdiChild as FormChild).NucleoDato = VariableDestino;
                     if (Mitabla.DisplayLayout.Bands.Count > 0)
                     {
                         FiltroColumnas(Mitabla.DisplayLayout.Bands[0], DatosTrabajo[0]);
@@ -199,7 +199,7 @@ namespace JALRAZO
                     Mitabla.DataMember = Ds.Tables[0].ToString();
                     _mainForm.ActiveMdiChild.Controls.Add(MIBROW);                    
                     (_mainForm.ActiveMdiChild as FormChild).NucleoLista = MIARRAY;
-                    (_mainForm.ActiveMdiChild as FormChild).NucleoDato = camp3;
+                    (_mainForm.ActiveMdiChild as FormChild).NucleoDato = VariableDestino;
                     MIBROW.Dock = DockStyle.Fill;
                     if (Mitabla.DisplayLayout.Bands.Count > 0)
                     {
@@ -225,12 +225,12 @@ namespace JALRAZO
                 // A saved layout is applied only when netlayout returns something that is neither
                 // blank nor starting with "1#". MIBROW.diseñocargado records whether a layout was
                 // loaded.
-                string NIC = Inicio.NUCLEO.netlayout(this.DirTrabajo, this.Programa, this.Proceso, this.Idioma, this.Usuario, "").ToString();
-                if (!NIC.Trim().Equals("") && !NIC.Trim().StartsWith("1#"))
+                string DiseñoGuardado = Inicio.NUCLEO.netlayout(this.DirTrabajo, this.Programa, this.Proceso, this.Idioma, this.Usuario, "").ToString();
+                if (!DiseñoGuardado.Trim().Equals("") && !DiseñoGuardado.Trim().StartsWith("1#"))
                 {
                     MemoryStream stream = new MemoryStream();
                     StreamWriter writer = new StreamWriter(stream);
-                    writer.Write(NIC);
+                    writer.Write(DiseñoGuardado);
                     writer.Flush();
                     stream.Position = 0;
                     // The saved layout is loaded after FiltroColumnas, so it overrides the
@@ -247,20 +247,20 @@ namespace JALRAZO
                 #region solodevolver
                 // In edit mode ("-1") a single click edits the cell, changes are held until
                 // Update, row selectors are hidden, and KeyUp adds the arrow and Delete handling.
-                if (camp3 == "-1")
+                if (VariableDestino == "-1")
                 {
                     Mitabla.DisplayLayout.Override.CellClickAction = CellClickAction.EditAndSelectText;
                     Mitabla.UpdateMode = UpdateMode.OnUpdate;
                     Mitabla.KeyUp += new KeyEventHandler(this.KeyUp);
                     Mitabla.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False; 
-                    foreach (string MItodo in Lista)
+                    foreach (string Mascara in Lista)
                     {
-                        if (MItodo != null && MItodo != "")
+                        if (Mascara != null && Mascara != "")
                         {
-                            string[] Manteniendolo = MItodo.Split((":").ToCharArray());
+                            string[] PartesMascara = Mascara.Split((":").ToCharArray());
                             // Each mask entry has the form "column:mask". The mask is lowercased
                             // and every "." becomes ",".
-                            Mitabla.DisplayLayout.Bands[0].Columns[Manteniendolo[0].ToString()].MaskInput = Manteniendolo[1].ToString().ToLower().Replace('.', ',');
+                            Mitabla.DisplayLayout.Bands[0].Columns[PartesMascara[0].ToString()].MaskInput = PartesMascara[1].ToString().ToLower().Replace('.', ',');
                         }
                     }
                 }
@@ -407,9 +407,9 @@ namespace JALRAZO
             try
             {
                 if (e.Row.IsFilterRow == false && e.Row.IsGroupByRow == false)
-                    if (!camp3.Equals("-1"))
+                    if (!VariableDestino.Equals("-1"))
                     {
-                        KeyPressEventArgs KP = new KeyPressEventArgs((char)13);
+                        KeyPressEventArgs KP = new KeyPressEventArgs((char)Keys.Enter);
                         ValorGrid(sender, KP);
                     }
             }
@@ -430,13 +430,13 @@ namespace JALRAZO
                     // cell of an empty ColumnasCheck makes the loop throw.
                     foreach (UltraGridRow row in ((UltraGridGroupByRow)e.Row).Rows)
                     {
-                        string[] abc = ColumnasCheck.Split((";").ToCharArray());
-                        foreach (string titytest in abc)
+                        string[] columnas = ColumnasCheck.Split((";").ToCharArray());
+                        foreach (string columna in columnas)
                         {
-                            if (row.Cells[titytest].Value.Equals(true))
-                            { row.Cells[titytest].Value = false; }
+                            if (row.Cells[columna].Value.Equals(true))
+                            { row.Cells[columna].Value = false; }
                             else
-                            { row.Cells[titytest].Value = true; }
+                            { row.Cells[columna].Value = true; }
                         }
                         row.Update();
                     }
@@ -444,11 +444,11 @@ namespace JALRAZO
                 else
                 {
                     if (e.Row.IsFilterRow == false && e.Row.IsGroupByRow == false)
-                        if (!camp3.Equals("-1"))
+                        if (!VariableDestino.Equals("-1"))
                         {
                             // A double click on a data row is passed to ValorGrid2 as Escape,
                             // which sends the record number or the table back.
-                            KeyPressEventArgs KP = new KeyPressEventArgs((char)27);
+                            KeyPressEventArgs KP = new KeyPressEventArgs((char)Keys.Escape);
                             ValorGrid2(sender, KP);
                         }
                 }
@@ -466,7 +466,7 @@ namespace JALRAZO
         {
             try
             {
-                if (e.KeyChar == (char)13 || e.KeyChar == (char)27)
+                if (e.KeyChar == (char)Keys.Enter || e.KeyChar == (char)Keys.Escape)
                 {
                     #region coger valores
                     // The table bound to the grid is looked up by DataMember. An empty table sends
@@ -485,14 +485,13 @@ namespace JALRAZO
                             // sends ENTER.
                             if (MIROW.Band.Columns.Exists("ejec_nu") && MIROW.Band.Columns.Exists("pop_menu") && MIROW.Band.Columns.Exists("dirtrabajo"))
                             {
-                                if (e.KeyChar == (char)27)
+                                if (e.KeyChar == (char)Keys.Escape)
                                 {
                                     if (_mainForm.ActiveMdiChild.Controls.Find("GridNucleo", false).Length > 0)
                                     {
                                         _mainForm.ActiveMdiChild.Controls["GridNucleo"].Dispose();
                                     }
-                                    string Xcd0 = "Keyboard '{ENTER}'";
-                                    _mainForm.CrearPrgParaFox(Xcd0);
+                                    _mainForm.CrearPrgParaFox("Keyboard '{ENTER}'");
                                     return;
                                 }
 
@@ -502,57 +501,57 @@ namespace JALRAZO
                                 }
 
                                 UltraGrid grid = (_mainForm.ActiveMdiChild.Controls["GridNucleo"].Controls["GridBrowse"] as UltraGrid);
-                                string NombreFormulario1 = "";
-                                string idioma = "";
-                                string ejec_nu = "";
+                                string titulventana = "";
+                                string empresa = "";
+                                string ElError = "";
                                 if (_mainForm.ActiveMdiChild.Text.Contains(":"))
                                 {
-                                    NombreFormulario1 = _mainForm.ActiveMdiChild.Text.Substring(_mainForm.ActiveMdiChild.Text.IndexOf(":") + 1);
-                                    // The window title is read as "language :name". The language
+                                    titulventana = _mainForm.ActiveMdiChild.Text.Substring(_mainForm.ActiveMdiChild.Text.IndexOf(":") + 1);
+                                    // The window title is read as "company :name". The company
                                     // is the text before the character that comes ahead of ":",
                                     // and a title starting with ":" makes Substring throw.
-                                    idioma = _mainForm.ActiveMdiChild.Text.Substring(0, _mainForm.ActiveMdiChild.Text.IndexOf(":") - 1);
+                                    empresa = _mainForm.ActiveMdiChild.Text.Substring(0, _mainForm.ActiveMdiChild.Text.IndexOf(":") - 1);
                                 }
                                 else
                                 {
-                                    NombreFormulario1 = _mainForm.ActiveMdiChild.Text;
-                                    idioma = "";
+                                    titulventana = _mainForm.ActiveMdiChild.Text;
+                                    empresa = "";
                                 }
 
-                                _mainForm.LEN.LanzarExe("\"" + (grid.ActiveRow.Cells["pop_menu"].Value).ToString() + "\"", _mainForm, NombreFormulario1, (grid.ActiveRow.Cells["ejec_nu"].Value).ToString(), ref ejec_nu, (grid.ActiveRow.Cells["dirtrabajo"].Value).ToString(), true, idioma);
+                                _mainForm.LEN.LanzarExe("\"" + (grid.ActiveRow.Cells["pop_menu"].Value).ToString() + "\"", _mainForm, titulventana, (grid.ActiveRow.Cells["ejec_nu"].Value).ToString(), ref ElError, (grid.ActiveRow.Cells["dirtrabajo"].Value).ToString(), true, empresa);
                             }
                             else
                             {
                                 if ((_mainForm.ActiveMdiChild as FormChild).NucleoDato != "0" && (_mainForm.ActiveMdiChild as FormChild).NucleoDato != "" && MIROW != null)
                                 {
-                                    IEnumerator MIARRAYLOLA = (_mainForm.ActiveMdiChild as FormChild).NucleoLista.GetEnumerator();
-                                    MIARRAYLOLA.MoveNext();
+                                    IEnumerator EnumeradorLista = (_mainForm.ActiveMdiChild as FormChild).NucleoLista.GetEnumerator();
+                                    EnumeradorLista.MoveNext();
 
-                                    string[] MITEST = (string[])MIARRAYLOLA.Current;
-                                    foreach (string MITESTTO in MITEST)
+                                    string[] CamposDevolver = (string[])EnumeradorLista.Current;
+                                    foreach (string CampoDevolver in CamposDevolver)
                                     {
                                         // Each return field has the form "width.column[.type]". N
                                         // pads the value on the left to the width, D removes "-"
                                         // from a date, and any other type pads it on the right.
                                         // For example "8.cod.N" with 42 gives "      42".
-                                        string[] MITA0 = MITESTTO.Trim().Split((".").ToCharArray());
+                                        string[] PartesCampo = CampoDevolver.Trim().Split((".").ToCharArray());
                                         try
                                         {
                                             // A field with no "." or a bad width shows a message
                                             // and adds nothing.
-                                            campo1 = MITA0[1];
-                                            CadenaEnviarValorAux = (_mainForm.ActiveMdiChild.Controls["GridNucleo"].Controls["GridBrowse"] as UltraGrid).ActiveRow.Cells[MITA0[1]].Value.ToString();
-                                            if (MITA0.Length > 2 && MITA0[2].ToString().Trim().ToUpper().Equals("N"))
+                                            campo1 = PartesCampo[1];
+                                            CadenaEnviarValorAux = (_mainForm.ActiveMdiChild.Controls["GridNucleo"].Controls["GridBrowse"] as UltraGrid).ActiveRow.Cells[PartesCampo[1]].Value.ToString();
+                                            if (PartesCampo.Length > 2 && PartesCampo[2].ToString().Trim().ToUpper().Equals("N"))
                                             {
-                                                CadenaEnviarValorAux = CadenaEnviarValorAux.PadLeft(int.Parse(MITA0[0].ToString()), ' ');
+                                                CadenaEnviarValorAux = CadenaEnviarValorAux.PadLeft(int.Parse(PartesCampo[0].ToString()), ' ');
                                             }
-                                            else if (MITA0.Length > 2 && MITA0[2].ToString().Trim().ToUpper().Equals("D"))
+                                            else if (PartesCampo.Length > 2 && PartesCampo[2].ToString().Trim().ToUpper().Equals("D"))
                                             {
                                                 CadenaEnviarValorAux = CadenaEnviarValorAux.ToString().Replace("-", "").Trim();
                                             }
                                             else
                                             {
-                                                CadenaEnviarValorAux = CadenaEnviarValorAux.PadRight(int.Parse(MITA0[0].ToString()), ' ');
+                                                CadenaEnviarValorAux = CadenaEnviarValorAux.PadRight(int.Parse(PartesCampo[0].ToString()), ' ');
                                             }
                                         }
                                         catch (Exception ex)
@@ -565,14 +564,11 @@ namespace JALRAZO
                                     // The joined fixed-width values are stored in the target
                                     // variable, followed by a simulated ENTER. A "'" in a value
                                     // is written as CHR(39) so it cannot end the quoted literal.
-                                    string Xcd1 = "Store '" + CadenaEnviarValor.Replace("'", "'+CHR(39)+'") + "' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'";
-                                    UserControl frmVfpX = _mainForm.ActiveMdiChild.Controls["GridNucleo"] as UserControl;
-                                    _mainForm.CrearPrgParaFox(Xcd1);
+                                    _mainForm.CrearPrgParaFox("Store '" + CadenaEnviarValor.Replace("'", "'+CHR(39)+'") + "' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'");
                                 }
                                 else if ((_mainForm.ActiveMdiChild as FormChild).NucleoDato != "0" && (_mainForm.ActiveMdiChild as FormChild).NucleoDato != "")
                                 {
-                                    string Xcd1 = "Store '' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'";
-                                    _mainForm.CrearPrgParaFox(Xcd1);
+                                    _mainForm.CrearPrgParaFox("Store '' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'");
                                 }
 
                                 _mainForm.ActiveMdiChild.Controls["GridNucleo"].SendToBack();
@@ -604,13 +600,11 @@ namespace JALRAZO
                     {
                         if ((_mainForm.ActiveMdiChild as FormChild).NucleoDato != "0" && (_mainForm.ActiveMdiChild as FormChild).NucleoDato != "")
                         {
-                            string Xcd1 = "Store '' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'";
-                            _mainForm.CrearPrgParaFox(Xcd1);
+                            _mainForm.CrearPrgParaFox("Store '' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'");
                         }
                         else
                         {
-                            string Xcd1 = "Keyboard '{ENTER}'";
-                            _mainForm.CrearPrgParaFox(Xcd1);
+                            _mainForm.CrearPrgParaFox("Keyboard '{ENTER}'");
                         }
                         _mainForm.ActiveMdiChild.Controls["GridNucleo"].SendToBack();
                         _mainForm.ActiveMdiChild.Controls["GridNucleo"].Hide();
@@ -638,7 +632,7 @@ namespace JALRAZO
         {
             try
             {
-                if (e.KeyChar == (char)13 || e.KeyChar == (char)27)
+                if (e.KeyChar == (char)Keys.Enter || e.KeyChar == (char)Keys.Escape)
                 {
                     #region coger valores
                     if (((DataSet)(_mainForm.ActiveMdiChild.Controls["GridNucleo"].Controls["GridBrowse"] as UltraGrid).DataSource).Tables[(_mainForm.ActiveMdiChild.Controls["GridNucleo"].Controls["GridBrowse"] as UltraGrid).DataMember].Rows.Count > 0)
@@ -646,7 +640,7 @@ namespace JALRAZO
                         UltraGridRow MIROW = (_mainForm.ActiveMdiChild.Controls["GridNucleo"].Controls["GridBrowse"] as UltraGrid).ActiveRow;
                         if (MIROW != null && MIROW.IsFilterRow == false && MIROW.IsGroupByRow == false)
                         {
-                            if ((sender as UltraGrid).DisplayLayout.Override.CellClickAction == CellClickAction.EditAndSelectText && e.KeyChar == (char)13)
+                            if ((sender as UltraGrid).DisplayLayout.Override.CellClickAction == CellClickAction.EditAndSelectText && e.KeyChar == (char)Keys.Enter)
                             {
                                 // Enter moves to the next column while one exists, and the browse
                                 // stays open. On the last column it does nothing.
@@ -722,14 +716,11 @@ namespace JALRAZO
                                     }
                                     catch { }
 
-                                    string Xcd1 = "Store " + Valorcampo + " to " + "M.rec_no#DSKNET#Keyboard '{ENTER}'";
-                                    UserControl frmVfpX = _mainForm.ActiveMdiChild.Controls["GridNucleo"] as UserControl;
-                                    _mainForm.CrearPrgParaFox(Xcd1);
+                                    _mainForm.CrearPrgParaFox("Store " + Valorcampo + " to " + "M.rec_no#DSKNET#Keyboard '{ENTER}'");
                                 }
                                 else
                                 {
-                                    string Xcd1 = "Keyboard '{ENTER}'";
-                                    _mainForm.CrearPrgParaFox(Xcd1);
+                                    _mainForm.CrearPrgParaFox("Keyboard '{ENTER}'");
                                 }
 
                                 _mainForm.ActiveMdiChild.Controls["GridNucleo"].SendToBack();
@@ -748,8 +739,7 @@ namespace JALRAZO
                                 // the main send, except in edit mode, whose send is the table.
                                 if ((_mainForm.ActiveMdiChild as FormChild).NucleoDato != "0" && (_mainForm.ActiveMdiChild as FormChild).NucleoDato != "" && (_mainForm.ActiveMdiChild as FormChild).NucleoDato != "-1")
                                 {
-                                    string Xcd1 = "Store '' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'";
-                                    _mainForm.CrearPrgParaFox(Xcd1);
+                                    _mainForm.CrearPrgParaFox("Store '' to " + (_mainForm.ActiveMdiChild as FormChild).NucleoDato.ToString() + "#DSKNET#Keyboard '{ENTER}'");
                                 }
                                 MIBROW.seleccionarTSMI.Visible = false;
                                 MIBROW.desactivarTSMI.Visible = false;                            
@@ -784,11 +774,11 @@ namespace JALRAZO
         {
             try
             {
-                // Delete (46) in a decimal cell being edited sets it to 0. Up (38) and Down (40)
+                // Delete in a decimal cell being edited sets it to 0. Up and Down
                 // move to the same column in the next row and start editing it.
-                if ((sender as UltraGrid).ActiveCell != null && e.KeyValue == 46 && (sender as UltraGrid).ActiveCell.Column.DataType.FullName.Contains("Decimal") && (sender as UltraGrid).ActiveCell.IsInEditMode == true)
+                if ((sender as UltraGrid).ActiveCell != null && e.KeyValue == (int)Keys.Delete && (sender as UltraGrid).ActiveCell.Column.DataType.FullName.Contains("Decimal") && (sender as UltraGrid).ActiveCell.IsInEditMode == true)
                 { (sender as UltraGrid).ActiveCell.Value = 0; }
-                if ((sender as UltraGrid).ActiveCell != null && e.KeyValue == 38)
+                if ((sender as UltraGrid).ActiveCell != null && e.KeyValue == (int)Keys.Up)
                 {
                     int fila=(sender as UltraGrid).ActiveRow.Index;
                     if (fila > 0)
@@ -801,7 +791,7 @@ namespace JALRAZO
                         }
                     }
                 }
-                if ((sender as UltraGrid).ActiveCell != null && e.KeyValue == 40)
+                if ((sender as UltraGrid).ActiveCell != null && e.KeyValue == (int)Keys.Down)
                 {
                     int fila = (sender as UltraGrid).ActiveRow.Index;
                     if (fila + 1 <= (sender as UltraGrid).Rows.Count - 1)
@@ -843,10 +833,10 @@ namespace JALRAZO
                 UltraGridRow[] MIROW = MIBROW.GridBrowse.Rows.GetFilteredInNonGroupByRows();
                 foreach (UltraGridRow Mirow in MIROW)
                 {
-                    string[] abc = ColumnasCheck.Split((";").ToCharArray());
-                    foreach (string titytest in abc)
+                    string[] columnas = ColumnasCheck.Split((";").ToCharArray());
+                    foreach (string columna in columnas)
                     {                        
-                        Mirow.Cells[titytest].Value = true;
+                        Mirow.Cells[columna].Value = true;
                     }                   
                     Mirow.Update();
                 }
@@ -865,10 +855,10 @@ namespace JALRAZO
             UltraGridRow[] MIROW = MIBROW.GridBrowse.Rows.GetFilteredInNonGroupByRows();
             foreach (UltraGridRow Mirow in MIROW)
             {                
-                string[] abc = ColumnasCheck.Split((";").ToCharArray());
-                foreach (string titytest in abc)
+                string[] columnas = ColumnasCheck.Split((";").ToCharArray());
+                foreach (string columna in columnas)
                 {
-                    Mirow.Cells[titytest].Value = false; 
+                    Mirow.Cells[columna].Value = false; 
                 }
                 Mirow.Update();
             }

@@ -28,8 +28,6 @@ namespace JALRAZO {
                 string[] CADENA = CADENARECIBE.Split(new string[] {"#DESKTOP#"}, 12, StringSplitOptions.None);
                 DataSet m_dsDatosCatalogo = new DataSet();
                 m_dsDatosCatalogo.Tables.Clear();
-                DataSet m_dsDatosSelectores = new DataSet();
-                m_dsDatosSelectores.Tables.Clear();
 
 
                 try {
@@ -122,7 +120,6 @@ namespace JALRAZO {
                         FiltroColumnas(grd.DisplayLayout.Bands[1], CADENA[3]);
                     }
 
-                    string[] ListaColumnas = CADENA[3].Split(new string[] {";"}, 4, StringSplitOptions.None);
                     Programa = CADENA[7];
                     Proceso = CADENA[8];
                     Idioma = CADENA[9];
@@ -183,19 +180,19 @@ namespace JALRAZO {
                     string CADFILTRO = ValorFiltro;
 
                     try {
-                        string VISIB = "";
+                        string tipo = "";
                         // Any text after a second ':' is ignored.
                         string[] filtros = ValorFiltro.Split(":".ToCharArray());
                         if (filtros.Length > 1) {
                             CADFILTRO = filtros[0].ToString().Trim();
-                            VISIB = filtros[1].ToString().Trim().ToUpper();
+                            tipo = filtros[1].ToString().Trim().ToUpper();
                         }
                         string[] CAMBIOS = CADFILTRO.Split("=".ToCharArray());
 
                         // A malformed entry with no '=' throws here, and the inner catch skips it.
                         // The column's display position becomes the entry's position among the
                         // accepted entries.
-                        System.Data.DataRow _tr = dt.Rows.Add(new object[] { CAMBIOS[0].Trim(), CAMBIOS[1].Trim() , VISIB});
+                        System.Data.DataRow _tr = dt.Rows.Add(new object[] { CAMBIOS[0].Trim(), CAMBIOS[1].Trim() , tipo});
                         if (UGB.Columns.Exists(CAMBIOS[0].Trim())) {
                             UGB.Columns[CAMBIOS[0].Trim()].Header.VisiblePosition = dt.Rows.IndexOf(_tr);
                         }
@@ -268,24 +265,24 @@ namespace JALRAZO {
                         if (_mainForm.LEN == null) {
                             _mainForm.LEN = new LanzarEjecutableNucleo();
                         }
-                        string TPrg = "";
-                        string TPrc = "";
-                        string Error1 = "";
+                        string titulventana = "";
+                        string empresa = "";
+                        string ElError = "";
 
                         if (_mainForm.ActiveMdiChild.Text.Contains(":")) {
-                            TPrg = _mainForm.ActiveMdiChild.Text.Substring(_mainForm.ActiveMdiChild.Text.IndexOf(":") + 1);
-                            // The process part stops one character before the ':', dropping the
-                            // character just before it, such as a space in "PRC : PRG". A ':' at
+                            titulventana = _mainForm.ActiveMdiChild.Text.Substring(_mainForm.ActiveMdiChild.Text.IndexOf(":") + 1);
+                            // The company part stops one character before the ':', dropping the
+                            // character just before it, such as a space in "EMPRESA : TITULO". A ':' at
                             // position 0 throws.
-                            TPrc = _mainForm.ActiveMdiChild.Text.Substring(0, _mainForm.ActiveMdiChild.Text.IndexOf(":") - 1);
+                            empresa = _mainForm.ActiveMdiChild.Text.Substring(0, _mainForm.ActiveMdiChild.Text.IndexOf(":") - 1);
                         }
                         else {
-                            TPrg = _mainForm.ActiveMdiChild.Text;
-                            TPrc = "";
+                            titulventana = _mainForm.ActiveMdiChild.Text;
+                            empresa = "";
                         }
                         // The menu and executable values come from the columns named by fields 6
                         // and 5 of the last Browse message.
-                        _mainForm.LEN.LanzarExe(XUGR.Cells[this.MenuNucleo].Value.ToString(), _mainForm, TPrg, XUGR.Cells[this.EjecutableNucleo].Value.ToString(), ref Error1, DirTrabajo, true, TPrc);
+                        _mainForm.LEN.LanzarExe(XUGR.Cells[this.MenuNucleo].Value.ToString(), _mainForm, titulventana, XUGR.Cells[this.EjecutableNucleo].Value.ToString(), ref ElError, DirTrabajo, true, empresa);
                     }
                     else {
                         if ((System.Windows.Forms.Keys)e.KeyChar == System.Windows.Forms.Keys.Escape) {
@@ -318,8 +315,8 @@ namespace JALRAZO {
                     }
                 }
             }
-            catch (Exception exe) {
-                _mainForm.MostrarMensaje(exe.Message + "    Dll: " + exe.TargetSite.Module.FullyQualifiedName, JALRAZO.Properties.IdomaSettings.Default.MensajeError1_18 + "-" + exe.TargetSite.Name + "  -  " + exe.TargetSite.ToString(), false, exe);
+            catch (Exception ex) {
+                _mainForm.MostrarMensaje(ex.Message + "    Dll: " + ex.TargetSite.Module.FullyQualifiedName, JALRAZO.Properties.IdomaSettings.Default.MensajeError1_18 + "-" + ex.TargetSite.Name + "  -  " + ex.TargetSite.ToString(), false, ex);
             }
 
         }

@@ -53,13 +53,13 @@ namespace JALRAZO
                 string dato=S[13];
                 string datoDefinido = S[15];
                 string campos=S[12].ToString();
-                string[] Array = campos.Split("+".ToCharArray());
+                string[] listaCampos = campos.Split("+".ToCharArray());
                 ArrayList lista=new ArrayList();
                 // Holds a single array at index 0, which is what ValorGrid reads from
                 // NucleoLista[0].
-                lista.Add(new string[Array.Length]);
+                lista.Add(new string[listaCampos.Length]);
                 int i=0;
-                foreach (string st in Array)
+                foreach (string st in listaCampos)
                 {
                     string[] array_conv=(string[])lista[0];
                     array_conv[i]=st.Trim();
@@ -67,11 +67,9 @@ namespace JALRAZO
                 }
 
                 DataSet data=new DataSet();
-                DataSet nusql = new DataSet();
                 try
                 {
                     data.Tables.Clear();
-                    nusql.Tables.Clear();
                     TextReader tr= new StreamReader(S[0]);
                     // Date columns are read as text, so the grid holds the exported text. The D
                     // format in ValorGrid strips '-' from that text.
@@ -86,9 +84,9 @@ namespace JALRAZO
                     data.ReadXml(reader,XmlReadMode.ReadSchema);
                     reader.Close();
 
-                    DataColumn[] pk=new DataColumn[1];
+                    DataColumn[] parentColumns=new DataColumn[1];
                     // The main table must be named f_w1 and contain the key column given in S[4].
-                    pk[0]=data.Tables["f_w1"].Columns[S[4]];
+                    parentColumns[0]=data.Tables["f_w1"].Columns[S[4]];
 
                     // The export files are consumed. If loading fails before this line, the file
                     // remains on disk.
@@ -106,12 +104,12 @@ namespace JALRAZO
                         data.ReadXml(reader2,XmlReadMode.ReadSchema);
                         reader2.Close();
 
-                        DataColumn[] pk2=new DataColumn[1];
-                        pk2[0]=data.Tables["f_w2"].Columns[S[4]];
+                        DataColumn[] childColumns=new DataColumn[1];
+                        childColumns[0]=data.Tables["f_w2"].Columns[S[4]];
 
                         // createConstraints false, so child rows without a matching parent do not
                         // throw.
-                        data.Relations.Add("f_cod_art",pk,pk2,false);
+                        data.Relations.Add("f_cod_art",parentColumns,childColumns,false);
                         File.Delete(S[2]);
                     }
 
@@ -236,24 +234,24 @@ namespace JALRAZO
                 // Rows.Add and only its first entry counts.
                 dt.PrimaryKey = keyCols;
                 string[] array=s.Split(",".ToCharArray());
-                foreach (string nul in array)
+                foreach (string entrada in array)
                 {
-                    string n=nul;
+                    string n=entrada;
                     try
                     {
-                        string ti="";
-                        string[] da=nul.Split(":".ToCharArray());
+                        string tipo="";
+                        string[] da=entrada.Split(":".ToCharArray());
                         if (da.Length>1)
                         {
                             n=da[0].ToString().Trim();
-                            ti=da[1].ToString().Trim().ToUpper();
+                            tipo=da[1].ToString().Trim().ToUpper();
                         }
 
                         string[] arrnuevo=n.Split("=".ToCharArray());
                         // An entry without "=" (also a blank entry from a trailing comma or empty
                         // line) throws at arrnuevo[1] before Rows.Add, so it is skipped and does
                         // not count as a visible position.
-                        DataRow dr=dt.Rows.Add(new object[] {arrnuevo[0].Trim(), arrnuevo[1].Trim(), ti});
+                        DataRow dr=dt.Rows.Add(new object[] {arrnuevo[0].Trim(), arrnuevo[1].Trim(), tipo});
                         if (UGB.Columns.Exists(arrnuevo[0].Trim()))
                         {
                             UGB.Columns[arrnuevo[0].Trim()].Header.VisiblePosition=dt.Rows.IndexOf(dr);
@@ -333,8 +331,8 @@ namespace JALRAZO
 		{
             try
             {
-                // Enter (13) returns the active row, and Escape (27) cancels with an empty value.
-                if (e.KeyChar==13 || e.KeyChar==27)
+                // Enter returns the active row, and Escape cancels with an empty value.
+                if (e.KeyChar==(char)Keys.Enter || e.KeyChar==(char)Keys.Escape)
                 {
                     // With an empty table the grid is only hidden and the handlers are detached.
                     // Nothing is stored in Fox.
@@ -346,65 +344,60 @@ namespace JALRAZO
                         if (ugr!=null && !ugr.IsFilterRow && !ugr.IsGroupByRow)
                         {
                             string nomcampo="";
-                            string[] tempo2;
-                            string text="";
-                            string text2="";
-                            string temp;
+                            string[] camposDevolver;
+                            string CadenaEnviarValor="";
+                            string CadenaEnviarValorAux="";
                             string temp2;
 
                             // NucleoDato "0" or empty means there is no Fox variable to receive
                             // the row, so only Enter is sent.
-                            if (((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="0" &&  ((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="" && ugr != null && !ugr.IsFilterRow && e.KeyChar==13)
+                            if (((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="0" &&  ((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="" && ugr != null && !ugr.IsFilterRow && e.KeyChar==(char)Keys.Enter)
                             {
-                                tempo2=(string[])((FormChild)_mainForm.ActiveMdiChild).NucleoLista[0];
-                                foreach(string x in tempo2)
+                                camposDevolver=(string[])((FormChild)_mainForm.ActiveMdiChild).NucleoLista[0];
+                                foreach(string x in camposDevolver)
                                 {
                                     // Each field is "width.column[.type]", so column names cannot
                                     // contain '.'. N pads on the left to width, so "12.5" with
                                     // width 8 gives "    12.5". D only removes '-'. Any other
                                     // value pads on the right. Padding never truncates, so a
                                     // longer value shifts every following field.
-                                    string[] pasar=x.Trim().Split(".".ToCharArray());
+                                    string[] partesCampo=x.Trim().Split(".".ToCharArray());
                                     try
                                     {
                                         
-                                        nomcampo=pasar[1];
-                                        text2=((UltraGrid)((FormChild)_mainForm.ActiveMdiChild).Controls["GridNucleo"].Controls["GridBrowse"]).ActiveRow.Cells[pasar[1]].Value.ToString();
+                                        nomcampo=partesCampo[1];
+                                        CadenaEnviarValorAux=((UltraGrid)((FormChild)_mainForm.ActiveMdiChild).Controls["GridNucleo"].Controls["GridBrowse"]).ActiveRow.Cells[partesCampo[1]].Value.ToString();
 
-                                        if (pasar.Length>2 && pasar[2].ToString().Trim().ToUpper().Equals("N"))
-                                            text2=text2.PadLeft(int.Parse(pasar[0].ToString()),' ');
-                                        else if (pasar.Length>2 && pasar[2].ToString().Trim().ToUpper().Equals("D"))
-                                            text2=text2.ToString().Replace("-","").Trim();
+                                        if (partesCampo.Length>2 && partesCampo[2].ToString().Trim().ToUpper().Equals("N"))
+                                            CadenaEnviarValorAux=CadenaEnviarValorAux.PadLeft(int.Parse(partesCampo[0].ToString()),' ');
+                                        else if (partesCampo.Length>2 && partesCampo[2].ToString().Trim().ToUpper().Equals("D"))
+                                            CadenaEnviarValorAux=CadenaEnviarValorAux.ToString().Replace("-","").Trim();
                                         else
-                                            text2=text2.PadRight(int.Parse(pasar[0].ToString()),' ');
+                                            CadenaEnviarValorAux=CadenaEnviarValorAux.PadRight(int.Parse(partesCampo[0].ToString()),' ');
 
                                     }
                                     catch (Exception ex)
                                     {
                                             MessageBox.Show(ex.Message +"  Columna:"+nomcampo,"ValorGrid");
-                                            text2="";
+                                            CadenaEnviarValorAux="";
                                     }
-                                    text=text + text2;
+                                    CadenaEnviarValor=CadenaEnviarValor + CadenaEnviarValorAux;
                                 }
-                                temp2="";
                                 // The concatenated fields are stored into the Fox variable, then
                                 // Enter is sent. The two Fox commands are joined by "#DSKNET#". A
                                 // "'" in a value is written as CHR(39) so it cannot end the literal.
-                                temp="Store '" + text.Replace("'", "'+CHR(39)+'") + "' to " + ((FormChild)_mainForm.ActiveMdiChild).NucleoDato.ToString() + temp2 +"#DSKNET#Keyboard '{ENTER}'";
-                                _mainForm.CrearPrgParaFox(temp);
+                                _mainForm.CrearPrgParaFox("Store '" + CadenaEnviarValor.Replace("'", "'+CHR(39)+'") + "' to " + ((FormChild)_mainForm.ActiveMdiChild).NucleoDato.ToString() +"#DSKNET#Keyboard '{ENTER}'");
                             }
                             else if (((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="0" && ((FormChild)_mainForm.ActiveMdiChild).NucleoDato!="")
                             {
                                 temp2="";
                                 if (!((FormChild)_mainForm.ActiveMdiChild).NucleoDatoDefinido.Trim().Equals(""))
                                     temp2=";store .F. to "+((FormChild)_mainForm.ActiveMdiChild).NucleoDatoDefinido.Trim();
-                                temp="Store '' to " + ((FormChild)_mainForm.ActiveMdiChild).NucleoDato.ToString() + temp2 + "#DSKNET#Keyboard '{ENTER}'";
-                                _mainForm.CrearPrgParaFox(temp);
+                                _mainForm.CrearPrgParaFox("Store '' to " + ((FormChild)_mainForm.ActiveMdiChild).NucleoDato.ToString() + temp2 + "#DSKNET#Keyboard '{ENTER}'");
                             }
                             else
                             {
-                                temp="Keyboard '{ENTER}'";
-                                _mainForm.CrearPrgParaFox(temp);
+                                _mainForm.CrearPrgParaFox("Keyboard '{ENTER}'");
                             }
 
                             // The grid is hidden so the Fox window is visible again. Focus goes
@@ -458,26 +451,26 @@ namespace JALRAZO
                     {
                         if (_mainForm.LEN == null)
                             _mainForm.LEN = new LanzarEjecutableNucleo();
-                        string desktopn = "";
-                        string tasklistn = "";
-                        string pidn = "";
-                        // The title is read as "tasklist :desktop". The character just before ':'
-                        // is dropped, and desktop keeps any leading space: "Ventas : Pedidos"
+                        string titulventana = "";
+                        string empresa = "";
+                        string ElError = "";
+                        // The title is read as "company :title". The character just before ':'
+                        // is dropped, and the title keeps any leading space: "Ventas : Pedidos"
                         // gives "Ventas" and " Pedidos". A ':' at index 0 throws and is caught
                         // below.
                         if (_mainForm.ActiveMdiChild.Text.Contains(":"))
                         {
-                            desktopn = _mainForm.ActiveMdiChild.Text.Substring(_mainForm.ActiveMdiChild.Text.IndexOf(":") + 1);
-                            tasklistn = _mainForm.ActiveMdiChild.Text.Substring(0, _mainForm.ActiveMdiChild.Text.IndexOf(":") - 1);
+                            titulventana = _mainForm.ActiveMdiChild.Text.Substring(_mainForm.ActiveMdiChild.Text.IndexOf(":") + 1);
+                            empresa = _mainForm.ActiveMdiChild.Text.Substring(0, _mainForm.ActiveMdiChild.Text.IndexOf(":") - 1);
                         }
                         else
                         {
-                            desktopn = _mainForm.ActiveMdiChild.Text;
-                            tasklistn = "";
+                            titulventana = _mainForm.ActiveMdiChild.Text;
+                            empresa = "";
                         }
-                        // The menu value is wrapped in double quotes. The pid returned in pidn is
+                        // The menu value is wrapped in double quotes. The error returned in ElError is
                         // not used afterwards.
-                        _mainForm.LEN.LanzarExe("\"" + ugr.Cells["pop_menu"].Value.ToString() + "\"", _mainForm, desktopn, ugr.Cells["ejec_nu"].Value.ToString(), ref pidn, ugr.Cells["dirtrabajo"].Value.ToString(), true, tasklistn);
+                        _mainForm.LEN.LanzarExe("\"" + ugr.Cells["pop_menu"].Value.ToString() + "\"", _mainForm, titulventana, ugr.Cells["ejec_nu"].Value.ToString(), ref ElError, ugr.Cells["dirtrabajo"].Value.ToString(), true, empresa);
                     }
                 }
             }

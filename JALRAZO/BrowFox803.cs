@@ -38,7 +38,7 @@ namespace JALRAZO
                 string subMensaje = MensajeRecibido.Substring(1).ToString().Trim();
                 // The limit of 12 means anything after the eleventh separator stays inside the
                 // last field instead of being split further.
-                string[] fileNames = subMensaje.Split(new string[] { "#DESKTOP#" }, 12, StringSplitOptions.None);
+                string[] campos = subMensaje.Split(new string[] { "#DESKTOP#" }, 12, StringSplitOptions.None);
                 DataSet datos = new DataSet();
                 try
                 {
@@ -46,18 +46,18 @@ namespace JALRAZO
                     // The XML file is read and then deleted, so the same message cannot be
                     // processed twice. A read failure is reported but the grid is still filled
                     // with whatever the DataSet holds, possibly nothing.
-                    datos.ReadXml(fileNames[0]);
+                    datos.ReadXml(campos[0]);
                     //borramos el archivo temporal
-                    File.Delete(fileNames[0]);
+                    File.Delete(campos[0]);
                     //Asignación de variables recibidas
-                    EjecutableNucleo = fileNames[3];
-                    MenuNucleo = fileNames[4];
-                    DirTrabajoN = fileNames[5];
-                    NombreColumna = fileNames[2];
-                    Programa = fileNames[6];
-                    Proceso = fileNames[7];
-                    Idioma = fileNames[8];
-                    Usuario = fileNames[9];
+                    EjecutableNucleo = campos[3];
+                    MenuNucleo = campos[4];
+                    DirTrabajoN = campos[5];
+                    NombreColumna = campos[2];
+                    Programa = campos[6];
+                    Proceso = campos[7];
+                    Idioma = campos[8];
+                    Usuario = campos[9];
                     DirTrabajo= DirTrabajoN;
                 }
                 catch (System.Exception e)
@@ -102,17 +102,17 @@ namespace JALRAZO
                     // The filter only runs once binding has produced at least one band and the
                     // filter field is not blank. Column order, captions and hiding then apply to
                     // band 0 only.
-                    if (tmpGridB.DisplayLayout.Bands.Count > 0 && !fileNames[1].Trim().Equals(""))
+                    if (tmpGridB.DisplayLayout.Bands.Count > 0 && !campos[1].Trim().Equals(""))
                     {
-                        FiltroColumnas(tmpGridB.DisplayLayout.Bands[0], fileNames[1]);
+                        FiltroColumnas(tmpGridB.DisplayLayout.Bands[0], campos[1]);
                     }
                     //variable de diseño de la grid 
-                    string tmpval = Inicio.NUCLEO.netlayout(DirTrabajoN, Programa, Proceso, Idioma, Usuario, "").ToString();
-                    if (!tmpval.Trim().Equals(""))
+                    string DiseñoGuardado = Inicio.NUCLEO.netlayout(DirTrabajoN, Programa, Proceso, Idioma, Usuario, "").ToString();
+                    if (!DiseñoGuardado.Trim().Equals(""))
                     {
                         MemoryStream cachedataGrid = new MemoryStream();
                         StreamWriter sw = new StreamWriter(cachedataGrid);
-                        sw.Write(tmpval);
+                        sw.Write(DiseñoGuardado);
                         sw.Flush();
                         // The stream must be rewound after writing, or LoadFromXml would start
                         // reading at the end and find no content.
@@ -168,21 +168,21 @@ namespace JALRAZO
                     string tmpCad = tmpEC;
                     try
                     {
-                        string tmpCadena = "";
+                        string tipo = "";
                         string[] tmpCad2 = tmpEC.Split(":".ToCharArray());
                         if (tmpCad2.Length > 1)
                         {
                             tmpCad = tmpCad2[0].ToString().Trim();
-                            tmpCadena = tmpCad2[1].ToString().Trim().ToUpper();
+                            tipo = tmpCad2[1].ToString().Trim().ToUpper();
                         }
-                        string[] ztmpc = tmpCad.Split("=".ToCharArray());
+                        string[] partes = tmpCad.Split("=".ToCharArray());
                         // An entry without "=" throws on the second index and is skipped by the
                         // empty catch, so it neither takes a position nor keeps its column
                         // visible. A column named again throws on the primary key, so only its
                         // first entry counts.
-                        DataRow drc = dtCol.Rows.Add(new object[] { ztmpc[0].Trim(), ztmpc[1].Trim(), tmpCadena });
-                        if (UGB.Columns.Exists(ztmpc[0].Trim()))
-                            UGB.Columns[ztmpc[0].Trim()].Header.VisiblePosition = dtCol.Rows.IndexOf(drc);
+                        DataRow drc = dtCol.Rows.Add(new object[] { partes[0].Trim(), partes[1].Trim(), tipo });
+                        if (UGB.Columns.Exists(partes[0].Trim()))
+                            UGB.Columns[partes[0].Trim()].Header.VisiblePosition = dtCol.Rows.IndexOf(drc);
                     }
                     catch
                     {
@@ -269,32 +269,32 @@ namespace JALRAZO
                 var tmpActiveRow = (_mainForm.ActiveMdiChild.Controls["GridNucleo"].Controls["GridBrowse"] as UltraGrid).ActiveRow;
                 if (tmpActiveRow != null && !tmpActiveRow.IsFilterRow && !tmpActiveRow.IsGroupByRow)
                 {
-                    if (e.KeyChar == 13)
+                    if (e.KeyChar == (char)Keys.Enter)
                     {
                         //ejecutamos el diseño de Nucleo
                         if (_mainForm.LEN == null)
                             _mainForm.LEN = new LanzarEjecutableNucleo();
-                        string tituloP = "";
-                        string nomVen = "";
-                        string tituloErr = "";
+                        string titulventana = "";
+                        string empresa = "";
+                        string ElError = "";
                         if (_mainForm.ActiveMdiChild.Text.Contains(":"))
                         {
-                            tituloP = _mainForm.ActiveMdiChild.Text.Substring(_mainForm.ActiveMdiChild.Text.IndexOf(":") + 1);
-                            // The window name is the text before ":" minus one more character,
-                            // which assumes titles look like "name : title". A title starting with
+                            titulventana = _mainForm.ActiveMdiChild.Text.Substring(_mainForm.ActiveMdiChild.Text.IndexOf(":") + 1);
+                            // The company is the text before ":" minus one more character,
+                            // which assumes titles look like "company : title". A title starting with
                             // ":" makes the length -1 and throws.
-                            nomVen = _mainForm.ActiveMdiChild.Text.Substring(0, _mainForm.ActiveMdiChild.Text.IndexOf(":") - 1);
+                            empresa = _mainForm.ActiveMdiChild.Text.Substring(0, _mainForm.ActiveMdiChild.Text.IndexOf(":") - 1);
                         }
                         else
                         {
-                            tituloP = _mainForm.ActiveMdiChild.Text;
-                            nomVen = "";
+                            titulventana = _mainForm.ActiveMdiChild.Text;
+                            empresa = "";
                         }
                         // The record identifier is MenuNucleo with the key column's value appended
                         // directly, with no separator.
-                        _mainForm.LEN.LanzarExe(MenuNucleo + tmpActiveRow.Cells[NombreColumna].Value.ToString(), _mainForm, tituloP, EjecutableNucleo, ref tituloErr, DirTrabajoN, true, nomVen);
+                        _mainForm.LEN.LanzarExe(MenuNucleo + tmpActiveRow.Cells[NombreColumna].Value.ToString(), _mainForm, titulventana, EjecutableNucleo, ref ElError, DirTrabajoN, true, empresa);
                     }
-                    else if (e.KeyChar == 27)
+                    else if (e.KeyChar == (char)Keys.Escape)
                     {
                         //si el formulario tiene como control un browse nucleo el cerrarse el formulario cierra el BrowseFox803, el resto cierran el formulario
                         if (_mainForm.ActiveMdiChild.Controls.Find("GridNucleo", false).Length > 0)
