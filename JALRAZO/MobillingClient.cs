@@ -43,7 +43,7 @@ namespace JALRAZO
                         string usuario=ElUsuario;
                         string strHard="No hard info";
                         string strResolutionMonitor="0px";
-                        string strOsVers = @Environment.OSVersion.VersionString;
+                        string strOsVers = Environment.OSVersion.VersionString;
                         
 
                         // Hardware probing is best effort. If the screen or the WMI query for CPU0
@@ -80,7 +80,7 @@ namespace JALRAZO
                         string dirtrabajoNUCLEO="";
                         string unidadredNUCLEO="";
 
-                        foreach(System.Data.DataRow rows in Properties.Settings.Default.nucleo.Rows){
+                        foreach(System.Data.DataRow fila in Properties.Settings.Default.nucleo.Rows){
                             // The value does not change between rows, so every row reports the
                             // same "MultiNucleo:N" when there is more than one row. With no rows
                             // nothing is registered.
@@ -88,9 +88,9 @@ namespace JALRAZO
                                 strInstance="MultiNucleo:"+Instances.ToString();
                             }
 
-                            clausulaNUCLEO=rows["nomejec"].ToString();
-                            dirtrabajoNUCLEO=rows["dirtrabajo"].ToString();
-                            unidadredNUCLEO=rows["unidadred"].ToString();
+                            clausulaNUCLEO=fila["nomejec"].ToString();
+                            dirtrabajoNUCLEO=fila["dirtrabajo"].ToString();
+                            unidadredNUCLEO=fila["unidadred"].ToString();
 
                             string Identificacion = _Login.LoginWeb();
                             int iEmpresa=1;
@@ -147,7 +147,7 @@ namespace JALRAZO
                                             // "2097152".
                                             if (fileSizeMax > 1.8 * 1073741824)
                                             {
-                                                invoker.RegistryTransactionAsync(strDevice, iModulo, rows["nomempresa"].ToString().Trim(), iEmpresa, DateTime.Now, 0, "Out", item, "NUCLEO.NET", 0, (fileSizeMax / 1024).ToString(), strModuleVersion);
+                                                invoker.RegistryTransactionAsync(strDevice, iModulo, fila["nomempresa"].ToString().Trim(), iEmpresa, DateTime.Now, 0, "Out", item, "NUCLEO.NET", 0, (fileSizeMax / 1024).ToString(), strModuleVersion);
                                             }
                                             else
                                             {
@@ -228,9 +228,9 @@ namespace JALRAZO
             {
                 // If the call failed, reading Result throws, and the catch swallows it, so no
                 // update is flagged.
-                JALRAZO.SWEBMOBILLING_ASYNC.ConfigData[] transactions = e.Result;
+                JALRAZO.SWEBMOBILLING_ASYNC.ConfigData[] configuracion = e.Result;
 
-                foreach (var item in transactions)
+                foreach (var item in configuracion)
                 {
                     // The key is compared trimmed and case-insensitively. An empty VERSION value
                     // is the signal to update, and the update flags are saved to disk at once.

@@ -61,19 +61,18 @@ namespace JALRAZO
                 string parametros = "";
                 string elError = "";
                 string titulventana = ((ToolStripMenuItem) sender).Text;
-                string str4 = ((ToolStripMenuItem) sender).DropDownItems.Count.ToString();
-                int count = this.TABLAMENU.Rows.Count;
+                string numeroHijos = ((ToolStripMenuItem) sender).DropDownItems.Count.ToString();
                 DataRow fila = (DataRow) ((ToolStripMenuItem) sender).Tag;
                 // Only leaf items, with no drop-down, launch a module. Items with children only
                 // open their drop-down.
-                if (str4 == "0")
+                if (numeroHijos == "0")
                 {
                     string destino = fila["Menu2"].ToString().Trim();
-                    string str6 = fila["Linea"].ToString().Trim();
+                    string linea = fila["Linea"].ToString().Trim();
                     // Parameters take the form "#Menu2#Linea#user", e.g. Menu2 "A1", Linea "5" and
                     // user "U1" give "#A1#5#U1". The user is appended per company, as in the tree
                     // click handler.
-                    parametros = "#" + destino + "#" + str6 + "#";
+                    parametros = "#" + destino + "#" + linea + "#";
                 }
                 if (!parametros.Equals(""))
                 {
@@ -103,8 +102,8 @@ namespace JALRAZO
                             {
                                 empresa = row["NombreMultiempresa"].ToString();
                             }
-                            string str7 = (Settings.Default.Multiempresa && !row["UsuarioMultiempresa"].ToString().Trim().Equals("")) ? row["UsuarioMultiempresa"].ToString().Trim() : Settings.Default.Usuario.Trim();
-                            if (!this.LanzarSubApp(parametros + str7, ref elError, titulventana, exe, ruta, directorioEnred, empresa))
+                            string usuario = (Settings.Default.Multiempresa && !row["UsuarioMultiempresa"].ToString().Trim().Equals("")) ? row["UsuarioMultiempresa"].ToString().Trim() : Settings.Default.Usuario.Trim();
+                            if (!this.LanzarSubApp(parametros + usuario, ref elError, titulventana, exe, ruta, directorioEnred, empresa))
                             {
                                 this._mainForm.MostrarMensaje(elError, "¡Nucleo.NET, ha ocurrido un error!", false, null);
                                 return;
@@ -153,37 +152,34 @@ namespace JALRAZO
                 // The root node is keyed by the company's Menu0 value and shows the multi-company
                 // name when one is set.
                 TreeNode node = this.TreeNucleo.Nodes.Add(empresa, nombremostrar, 1);
-                TreeNode node2 = node;
+                TreeNode nodoEmpresa = node;
                 TreeNode parent = null;
-                ArrayList a = new ArrayList();
-                int length = NivelMax;
+                ArrayList niveles = new ArrayList();
                 // Both arrays get NivelMax + 1 slots indexed by level, one for tree nodes and one
                 // for menu items. With NivelMax 3, levels 0 to 3 fit, and a row with level 4
                 // throws.
-                a.Add(new TreeNode[length + 1]);
-                ToolStripMenuItem item = new ToolStripMenuItem();
-                item.BackColor = Color.FromArgb(0xf2, 0xf4, 0xe7);
-                ToolStripMenuItem item2 = new ToolStripMenuItem();
-                item2.BackColor = Color.FromArgb(0xf2, 0xf4, 0xe7);
-                a.Add(new ToolStripMenuItem[length + 1]);
+                niveles.Add(new TreeNode[NivelMax + 1]);
+                ToolStripMenuItem itemPadre = new ToolStripMenuItem();
+                itemPadre.BackColor = Color.FromArgb(0xf2, 0xf4, 0xe7);
+                niveles.Add(new ToolStripMenuItem[NivelMax + 1]);
                 // Quotes are doubled so a name with an apostrophe stays a valid filter literal,
                 // e.g. A'B becomes 'A''B'.
                 DataRow[] rowArray = this.TABLAMENU.Select("Menu0='" + (empresa ?? "").Replace("'", "''") + "'");
-                bool flag = true;
+                bool mostrarRama = true;
                 foreach (DataRow row in rowArray)
                 {
-                    long num2 = long.Parse(row["Nivel"].ToString());
+                    long nivel = long.Parse(row["Nivel"].ToString());
                     int imageIndex = 0;
                     this.codigo = row["Codigo"].ToString();
                     this.nombre = row["Descrip"].ToString().Trim();
-                    long num3 = long.Parse(this.codigo);
+                    long codigoNumerico = long.Parse(this.codigo);
                     this.submenu = row["Submenu"].ToString().Trim();
                     // Submenu rows get the no-children folder image, or the with-children folder
                     // at level 3. Plain entries get image 3.
                     if (this.submenu == "True")
                     {
                         imageIndex = 2;
-                        if (num2 == 3L)
+                        if (nivel == 3L)
                         {
                             imageIndex = 4;
                         }
@@ -194,21 +190,21 @@ namespace JALRAZO
                     }
                     if ((this.nombre != "") && ((this.nombre.Trim() != "Salir") && (this.nombre.Trim() != "Salir a Windows")))
                     {
-                        if (num2 == 0L)
+                        if (nivel == 0L)
                         {
                             if ((Inicio.menu0 != null) && Inicio.menu0[index].Contains(this.nombre.ToUpper()))
                             {
                                 // A level-0 entry listed for this company is hidden. Its whole
-                                // branch is skipped until the next level-0 row sets the flag
+                                // branch is skipped until the next level-0 row sets mostrarRama
                                 // again. The list is indexed by the company's row in nucleo and
                                 // holds upper-case names.
-                                flag = false;
+                                mostrarRama = false;
                             }
                             else
                             {
-                                node = node2.Nodes.Add(this.codigo, this.nombre, imageIndex);
+                                node = nodoEmpresa.Nodes.Add(this.codigo, this.nombre, imageIndex);
                                 node.Tag = row;
-                                ((TreeNode[]) a[0])[0] = node;
+                                ((TreeNode[]) niveles[0])[0] = node;
                                 if (menuup)
                                 {
                                     ToolStripMenuItem subMenu = new ToolStripMenuItem(this.nombre);
@@ -217,27 +213,27 @@ namespace JALRAZO
                                     subMenu.Font = new Font("Segoe UI", 9 + Settings.Default.FactorAumentoLetra, FontStyle.Regular);
                                     subMenu.ForeColor = Color.Black;
                                     this._mainForm.MenuDesktopSuperior.Items.Add(subMenu);
-                                    ((ToolStripMenuItem[]) a[1])[0] = subMenu;
+                                    ((ToolStripMenuItem[]) niveles[1])[0] = subMenu;
                                 }
-                                flag = true;
+                                mostrarRama = true;
                             }
                         }
-                        else if (flag)
+                        else if (mostrarRama)
                         {
-                            TreeNode[] nodeArray8 = (TreeNode[]) a[0];
+                            TreeNode[] nodosPorNivel = (TreeNode[]) niveles[0];
                             // Rows arrive in Codigo order, so a row's parent is the last node
                             // stored one level up. A child before any node at the level above gets
                             // a null parent and throws, ending the whole build. A child after a
                             // new level-0 entry but before its own level-1 entry hangs under the
                             // previous branch.
-                            parent = nodeArray8[num2 - 1L];
+                            parent = nodosPorNivel[nivel - 1L];
                             node = parent.Nodes.Add(this.codigo, this.nombre, imageIndex);
                             node.Tag = row;
-                            nodeArray8[num2] = node;
+                            nodosPorNivel[nivel] = node;
                             if (menuup)
                             {
-                                ToolStripMenuItem[] itemArray9 = (ToolStripMenuItem[]) a[1];
-                                item = itemArray9[num2 - 1L];
+                                ToolStripMenuItem[] itemsPorNivel = (ToolStripMenuItem[]) niveles[1];
+                                itemPadre = itemsPorNivel[nivel - 1L];
                                 // The item's Name is the row's Codigo and its Tag the row, which
                                 // menuup_Click reads, since Codigo alone repeats across companies.
                                 ToolStripMenuItem subItem = new ToolStripMenuItem(this.nombre, this.il.Images[imageIndex], new EventHandler(this.menuup_Click), this.codigo);
@@ -246,8 +242,8 @@ namespace JALRAZO
                                 subItem.BackColor = Color.FromArgb(0xdd, 0xdf, 0xd0);
                                 subItem.BackColor = Color.Red;
                                 subItem.ForeColor = Color.Green;
-                                itemArray9[num2] = subItem;
-                                item.DropDownItems.Add(subItem);
+                                itemsPorNivel[nivel] = subItem;
+                                itemPadre.DropDownItems.Add(subItem);
                             }
                         }
                     }
@@ -257,13 +253,13 @@ namespace JALRAZO
                         // second test. The separator goes into the last parent item used, or into
                         // an unattached item before any child row. Exit entries are dropped from
                         // both tree and menu.
-                        item.DropDownItems.Add(new ToolStripSeparator());
+                        itemPadre.DropDownItems.Add(new ToolStripSeparator());
                     }
                 }
                 if (menuup && this._mainForm.MenuDesktopSuperior.Items.Count > 0)
                 {
-                    ((ToolStripMenuItem[]) a[1])[0] = this._mainForm.MenuDesktopSuperior.Items[0] as ToolStripMenuItem;
-                    this.CargarVarios(node2, a, item);
+                    ((ToolStripMenuItem[]) niveles[1])[0] = this._mainForm.MenuDesktopSuperior.Items[0] as ToolStripMenuItem;
+                    this.CargarVarios(nodoEmpresa, niveles, itemPadre);
                 }
                 this.TreeNucleo.EndUpdate();
                 FontFamily family = new FontFamily("Segoe UI");
@@ -292,22 +288,22 @@ namespace JALRAZO
             ((ToolStripMenuItem) sender).ForeColor = Color.FromArgb(0x99, 0x99, 0x99);
         }
 
-        public void CargarVarios(TreeNode parentnode1, ArrayList ARRAY, ToolStripMenuItem niv1)
+        public void CargarVarios(TreeNode parentnode1, ArrayList niveles, ToolStripMenuItem niv1)
         {
             try
             {
-                ToolStripSeparator item = new ToolStripSeparator();
-                ToolStripMenuItem[] itemArray = (ToolStripMenuItem[]) ARRAY[1];
+                ToolStripSeparator separador = new ToolStripSeparator();
+                ToolStripMenuItem[] itemsPorNivel = (ToolStripMenuItem[]) niveles[1];
                 // The passed menu item is ignored. Entries always go under the first level-0 item
                 // of the top bar, after a separator.
-                niv1 = itemArray[0];
-                niv1.DropDownItems.Add(item);
+                niv1 = itemsPorNivel[0];
+                niv1.DropDownItems.Add(separador);
                 foreach (DataRow row in this.TABLAWX9.Rows)
                 {
                     // Each item's Name packs Parametro and Menu with ';' for MenuUpVarios_Click to
                     // split.
-                    ToolStripMenuItem item2 = new ToolStripMenuItem(row["Descrip"].ToString().Trim(), this.il.Images[3], new EventHandler(this.MenuUpVarios_Click), row["Parametro"].ToString() + ";" + row["Menu"].ToString());
-                    niv1.DropDownItems.Add(item2);
+                    ToolStripMenuItem itemVarios = new ToolStripMenuItem(row["Descrip"].ToString().Trim(), this.il.Images[3], new EventHandler(this.MenuUpVarios_Click), row["Parametro"].ToString() + ";" + row["Menu"].ToString());
+                    niv1.DropDownItems.Add(itemVarios);
                 }
             }
             catch (Exception exception)
@@ -323,9 +319,8 @@ namespace JALRAZO
                 DataTable dataTable = new DataTable();
                 // Name holds "Parametro;Menu" as built in CargarVarios, e.g. "7;2" gives parameter
                 // "7" and menu 2.
-                string[] textArray1 = ((ToolStripMenuItem) sender).Name.Split(";".ToCharArray());
-                string[] textArray = textArray1;
-                string parametros = textArray1[0];
+                string[] partes = ((ToolStripMenuItem) sender).Name.Split(";".ToCharArray());
+                string parametros = partes[0];
                 foreach (DataRow row in Settings.Default.nucleo.Rows)
                 {
                     if ((bool) row["mostrar"])
@@ -355,25 +350,25 @@ namespace JALRAZO
                         {
                             connection.Close();
                         }
-                        string str5 = "";
+                        string elError = "";
                         if (dataTable.Rows.Count > 0)
                         {
-                            string str6;
+                            string usuario;
                             if (Settings.Default.Multiempresa && !row["UsuarioMultiempresa"].ToString().Trim().Equals(""))
                             {
-                                str6 = row["UsuarioMultiempresa"].ToString().Trim();
+                                usuario = row["UsuarioMultiempresa"].ToString().Trim();
                             }
                             else
                             {
-                                str6 = Settings.Default.Usuario;
+                                usuario = Settings.Default.Usuario;
                             }
-                            string titulventana = dataTable.Rows[0]["Opcion"].ToString().Trim() + str6;
+                            string lanza = dataTable.Rows[0]["Opcion"].ToString().Trim() + usuario;
                             // Menu value 2 launches only in WXMENU2 and 3 only in CRM. 1 launches
                             // in every other shown company. A Name with no numeric second part
                             // throws and is reported by the catch.
-                            if (((((int.Parse(textArray[1].ToString()) == 2) && (row["nomempresa"].ToString().ToUpper().Trim() == "WXMENU2")) || ((int.Parse(textArray[1].ToString()) == 3) && (row["nomempresa"].ToString().ToUpper().Trim() == "CRM"))) || ((int.Parse(textArray[1].ToString()) == 1) && ((row["nomempresa"].ToString().ToUpper().Trim() != "WXMENU2") && (row["nomempresa"].ToString().ToUpper().Trim() != "CRM")))) && !this.LanzarSubApp(titulventana, ref str5, ((ToolStripMenuItem) sender).Text, row["ejecnucleo"].ToString(), ruta, directorioEnRed, row["NombreMultiempresa"].ToString().Equals("") ? row["nomempresa"].ToString() : row["NombreMultiempresa"].ToString()))
+                            if (((((int.Parse(partes[1]) == 2) && (row["nomempresa"].ToString().ToUpper().Trim() == "WXMENU2")) || ((int.Parse(partes[1]) == 3) && (row["nomempresa"].ToString().ToUpper().Trim() == "CRM"))) || ((int.Parse(partes[1]) == 1) && ((row["nomempresa"].ToString().ToUpper().Trim() != "WXMENU2") && (row["nomempresa"].ToString().ToUpper().Trim() != "CRM")))) && !this.LanzarSubApp(lanza, ref elError, ((ToolStripMenuItem) sender).Text, row["ejecnucleo"].ToString(), ruta, directorioEnRed, row["NombreMultiempresa"].ToString().Equals("") ? row["nomempresa"].ToString() : row["NombreMultiempresa"].ToString()))
                             {
-                                this._mainForm.MostrarMensaje(str5, "¡Nucleo.NET, ha ocurrido un error!", false, null);
+                                this._mainForm.MostrarMensaje(elError, "¡Nucleo.NET, ha ocurrido un error!", false, null);
                             }
                         }
                     }
@@ -387,11 +382,11 @@ namespace JALRAZO
 
         public bool CrearConexion()
         {
-            bool flag = true;
+            bool resultado = true;
             try
             {
                 OleDbDataAdapter adapter;
-                bool flag2 = true;
+                bool primeraEmpresa = true;
                 foreach (DataRow row in Settings.Default.nucleo.Rows)
                 {
                     OleDbConnection connection = null;
@@ -399,21 +394,21 @@ namespace JALRAZO
                     {
                         if ((bool) row["mostrar"])
                         {
-                            string str = row["DirTrabajo"].ToString();
+                            string ruta = row["DirTrabajo"].ToString();
                             bool directorioEnRed = (bool) row["DirectorioEnRed"];
                             if (((bool) row["DirectorioSeguridad"]) && (Settings.Default.DirectorioDeSeguridad && !row["rutadirtrabajo"].ToString().Equals("")))
                             {
-                                str = row["rutadirtrabajo"].ToString() + @"\";
+                                ruta = row["rutadirtrabajo"].ToString() + @"\";
                             }
-                            string dataSource = str + @"\";
+                            string dataSource = ruta + @"\";
                             string strConnectionString = "Provider=VFPOLEDB.1;Data Source ='" + dataSource + "'";
                             connection = new OleDbConnection(strConnectionString);
                             connection.Open();
                             if ((bool) row["mostrar"])
                             {
-                                string str4 = row["nomempresa"].ToString().Trim();
+                                string empresa = row["nomempresa"].ToString().Trim();
                                 adapter = new OleDbDataAdapter("SELECT * FROM wmenu.dbf where Menu0=? order by Codigo", connection);
-                                adapter.SelectCommand.Parameters.AddWithValue("@Menu0", str4);
+                                adapter.SelectCommand.Parameters.AddWithValue("@Menu0", empresa);
                                 adapter.Fill(this.TABLAMENU);
                                 // MAX is taken over the whole WMENU table, not just this company.
                                 // The arrays are therefore sized for the deepest level in the
@@ -421,18 +416,18 @@ namespace JALRAZO
                                 // the inner catch skips this company; the finally closes its
                                 // connection.
                                 adapter = new OleDbDataAdapter("Select MAX(nivel) From WMENU ", connection);
-                                DataTable table = new DataTable();
-                                adapter.Fill(table);
+                                DataTable tablaNivelMax = new DataTable();
+                                adapter.Fill(tablaNivelMax);
                                 adapter = new OleDbDataAdapter("SELECT * FROM wx9.dbf", connection);
                                 adapter.Fill(this.TABLAWX9);
-                                if (table.Rows.Count > 0)
+                                if (tablaNivelMax.Rows.Count > 0)
                                 {
-                                    // flag2 is true only for the first company that gets this far,
+                                    // primeraEmpresa is true only for the first company that gets this far,
                                     // so only that company fills the top menu bar. The rest just
                                     // add tree roots.
-                                    this.CargarArbol(int.Parse(table.Rows[0][0].ToString()), str4, flag2, row["NombreMultiempresa"].ToString().Equals("") ? row["nomempresa"].ToString() : row["NombreMultiempresa"].ToString(), Settings.Default.nucleo.Rows.IndexOf(row));
+                                    this.CargarArbol(int.Parse(tablaNivelMax.Rows[0][0].ToString()), empresa, primeraEmpresa, row["NombreMultiempresa"].ToString().Equals("") ? row["nomempresa"].ToString() : row["NombreMultiempresa"].ToString(), Settings.Default.nucleo.Rows.IndexOf(row));
                                 }
-                                flag2 = false;
+                                primeraEmpresa = false;
                             }
                         }
                     }
@@ -454,10 +449,10 @@ namespace JALRAZO
             }
             catch (Exception exception)
             {
-                flag = false;
+                resultado = false;
                 this._mainForm.MostrarMensaje(exception.Message + "    Dll: " + exception.TargetSite.Module.FullyQualifiedName, Properties.IdomaSettings.Default.MensajeError1_18 + "-" + exception.TargetSite.Name + "  -  " + exception.TargetSite.ToString(), false, exception);
             }
-            return flag;
+            return resultado;
         }
 
         public void IniciarPantalla()
@@ -484,7 +479,7 @@ namespace JALRAZO
         public bool LanzarSubApp(string parametros, ref string ElError, string titulventana, string exe, string ruta, bool DirectorioEnred, string empresa)
         {
             ElError = "";
-            bool flag = true;
+            bool result = true;
             try
             {
                 // The launcher is created once on the main form and reused for later launches.
@@ -494,15 +489,15 @@ namespace JALRAZO
                 }
                 if (!this._mainForm.LEN.LanzarExe(parametros, this._mainForm, titulventana, exe, ref ElError, ruta, DirectorioEnred, empresa))
                 {
-                    flag = false;
+                    result = false;
                 }
             }
             catch (Exception exception)
             {
                 ElError = exception.Message;
-                flag = false;
+                result = false;
             }
-            return flag;
+            return result;
         }
 
         /// <summary>
@@ -517,13 +512,13 @@ namespace JALRAZO
                 Font font = new Font(family, 12 + Settings.Default.FactorAumentoLetra, FontStyle.Regular, GraphicsUnit.Pixel);
                 Font font2 = new Font(family, 12 + Settings.Default.FactorAumentoLetra, FontStyle.Underline, GraphicsUnit.Pixel);
                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-                e.Graphics.DrawString(e.Node.Text, font, Brushes.Black, (float) e.Bounds.X, (float) e.Bounds.Top);
+                e.Graphics.DrawString(e.Node.Text, font, Brushes.Black, e.Bounds.X, e.Bounds.Top);
                 if (e.Node.IsSelected)
                 {
                     Brush brush = new SolidBrush(Color.Black);
                     Brush brush2 = new SolidBrush(Color.FromArgb(0xf2, 0xf4, 0xe7));
                     e.Graphics.FillRectangle(brush2, e.Bounds);
-                    e.Graphics.DrawString(e.Node.Text.Trim(), font2, brush, (float) e.Bounds.Left, (float) e.Bounds.Top);
+                    e.Graphics.DrawString(e.Node.Text.Trim(), font2, brush, e.Bounds.Left, e.Bounds.Top);
                     brush.Dispose();
                     brush2.Dispose();
                 }
@@ -548,43 +543,42 @@ namespace JALRAZO
                 string elError = "";
                 this.NodoSeleccionado = e.Node;
                 string titulventana = e.Node.Text;
-                string str3 = e.Node.Nodes.Count.ToString();
-                int count = this.TABLAMENU.Rows.Count;
+                string numeroHijos = e.Node.Nodes.Count.ToString();
                 // Only leaf nodes launch. A node's Name is its Codigo and its Tag its TABLAMENU
                 // row.
-                if (str3 == "0")
+                if (numeroHijos == "0")
                 {
                     DataRow row = (DataRow) e.Node.Tag;
                     string destino = row["Menu2"].ToString().Trim();
-                    string str6 = row["Linea"].ToString().Trim();
+                    string linea = row["Linea"].ToString().Trim();
                     // The user is appended per matching company. With Multiempresa on and a
                     // UsuarioMultiempresa set, that user is used instead of the global one.
-                    parametros = "#" + destino + "#" + str6 + "#";
+                    parametros = "#" + destino + "#" + linea + "#";
                     string exe = "";
                     if (!parametros.Equals(""))
                     {
-                        foreach (DataRow row2 in Settings.Default.nucleo.Rows)
+                        foreach (DataRow filaEmpresa in Settings.Default.nucleo.Rows)
                         {
-                            if ((row2["nomempresa"].ToString().ToUpper().Trim() == row["Menu0"].ToString().ToUpper().Trim()) && ((bool) row2["mostrar"]))
+                            if ((filaEmpresa["nomempresa"].ToString().ToUpper().Trim() == row["Menu0"].ToString().ToUpper().Trim()) && ((bool) filaEmpresa["mostrar"]))
                             {
-                                exe = row2["ejecnucleo"].ToString();
-                                string ruta = row2["DirTrabajo"].ToString();
-                                bool directorioEnred = (bool) row2["DirectorioEnRed"];
-                                if (((bool) row2["DirectorioSeguridad"]) && (Settings.Default.DirectorioDeSeguridad && !row2["rutadirtrabajo"].ToString().Equals("")))
+                                exe = filaEmpresa["ejecnucleo"].ToString();
+                                string ruta = filaEmpresa["DirTrabajo"].ToString();
+                                bool directorioEnred = (bool) filaEmpresa["DirectorioEnRed"];
+                                if (((bool) filaEmpresa["DirectorioSeguridad"]) && (Settings.Default.DirectorioDeSeguridad && !filaEmpresa["rutadirtrabajo"].ToString().Equals("")))
                                 {
-                                    ruta = row2["rutadirtrabajo"].ToString() + @"\";
+                                    ruta = filaEmpresa["rutadirtrabajo"].ToString() + @"\";
                                 }
-                                string empresa = row2["NombreMultiempresa"].ToString().Equals("") ? row2["nomempresa"].ToString() : row2["NombreMultiempresa"].ToString();
-                                string str7 = "";
-                                if (Settings.Default.Multiempresa && !row2["UsuarioMultiempresa"].ToString().Trim().Equals(""))
+                                string empresa = filaEmpresa["NombreMultiempresa"].ToString().Equals("") ? filaEmpresa["nomempresa"].ToString() : filaEmpresa["NombreMultiempresa"].ToString();
+                                string usuario = "";
+                                if (Settings.Default.Multiempresa && !filaEmpresa["UsuarioMultiempresa"].ToString().Trim().Equals(""))
                                 {
-                                    str7 = row2["UsuarioMultiempresa"].ToString().Trim();
+                                    usuario = filaEmpresa["UsuarioMultiempresa"].ToString().Trim();
                                 }
                                 else
                                 {
-                                    str7 = Settings.Default.Usuario;
+                                    usuario = Settings.Default.Usuario;
                                 }
-                                if (!this.LanzarSubApp(parametros + str7, ref elError, titulventana, exe, ruta, directorioEnred, empresa))
+                                if (!this.LanzarSubApp(parametros + usuario, ref elError, titulventana, exe, ruta, directorioEnred, empresa))
                                 {
                                     this._mainForm.MostrarMensaje(elError, "¡Nucleo.NET, ha ocurrido un error!", false, null);
                                     return;
