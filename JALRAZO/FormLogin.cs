@@ -678,7 +678,7 @@ namespace JALRAZO
         {
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     txtPassword.Focus();
                 }
@@ -693,7 +693,7 @@ namespace JALRAZO
         {
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     cmdAceptar_Click(null, null);
                 }

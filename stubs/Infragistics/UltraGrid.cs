@@ -209,7 +209,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void ReenviarKeyUp(object sender, KeyEventArgs e) { OnKeyUp(e); }
         private void ReenviarKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != '\r' && e.KeyChar != (char)27)
+            if (e.KeyChar != '\r' && e.KeyChar != (char)Keys.Escape)
                 OnKeyPress(e);
         }
 
@@ -233,7 +233,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (keyData == Keys.Enter || keyData == Keys.Escape)
                 {
-                    duenio.TeclaFinal(keyData == Keys.Enter ? '\r' : (char)27);
+                    duenio.TeclaFinal(keyData == Keys.Enter ? '\r' : (char)Keys.Escape);
                     return true;
                 }
                 return base.ProcessCmdKey(ref msg, keyData);
