@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace JALRAZO
 {
     /// <summary>
-    /// Pack = 1 keeps the four bytes contiguous so the struct marshals as one 32-bit value.
+    /// Four bytes in native order, marshalled as one 32-bit value.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     internal struct BLENDFUNCTION

@@ -11,7 +11,8 @@ namespace JALRAZO
         public System.IntPtr hdc;
         public int fErase;     //BOOL in Win32
         /// <summary>
-        /// Rectangle is four ints in the same order as a native RECT, so it can stand in for one.
+        /// Rectangle is four ints like a native RECT, so the size matches, but its Width and
+        /// Height receive RECT's right and bottom.
         /// </summary>
         public Rectangle rcPaint;
         public int fRestore;   //BOOL in Win32

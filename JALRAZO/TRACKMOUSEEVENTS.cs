@@ -9,8 +9,8 @@ namespace JALRAZO
     /// </summary>
     internal struct TRACKMOUSEEVENTS
     {
-        //    What do we want to track
         public uint cbSize;
+        //    What do we want to track
         public uint dwFlags;
         public IntPtr hWnd;
         public uint dwHoverTime;
