@@ -5,7 +5,7 @@ using Xunit;
 
 namespace JALRAZO.Tests
 {
-    // Job 8 (updates from the ACTNUCLEO folder of the data folder) and job 9 (network drives).
+    // Updates from the ACTNUCLEO folder of the data folder, and network drives.
     public class ActualizacionTests
     {
         // The program builds the paths of ACTNUCLEO with '\'; the files go where those paths point.

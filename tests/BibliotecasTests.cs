@@ -11,7 +11,7 @@ using Xunit;
 namespace JALRAZO.Tests
 {
     // The statements the files send to the Visual FoxPro provider (stubs/VfpOleDb), through the code that sends
-    // them, and the printing delegates of part 003.
+    // them, and the printing delegates of the Infragistics library.
     public class BibliotecasTests
     {
         // The records of a DBF table as text, deleted ones included.

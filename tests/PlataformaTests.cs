@@ -47,7 +47,7 @@ namespace JALRAZO.Tests
         }
     }
 
-    // Job 7: the web platform, against the stand-in server, whose data each test starts empty.
+    // The web platform, against the stand-in server, whose data each test starts empty.
     public class PlataformaTests : IClassFixture<ServidorPlataforma>
     {
         readonly string carpetaServidor;
